@@ -12,10 +12,66 @@ namespace Stock
 		#region variables
 		private string _name;
 		private int _nummer;
-		private double _price;
+		private float _price;
 		int _minimum;
 		private string _beschrijving;
+		private Int64 _stock;
+		private string _location;
+		private string _orderCode;
+		private string _manufacturerPart;
+		private string _datasheet;
+		private bool _discontinued;
+		private Supplier _leverancier;
 		#endregion variables
+
+		public Component()
+		{
+		}
+
+		/// <summary>
+		/// Only the exact lowercase text "true" marks the component as discontinued.
+		/// </summary>
+		public Component(int nummer, string name, string comment, float price, Int64 stock, Int64 minStock,
+		                 string location, string leverancier, string orderCode, string discontinued, string manufacturerPart)
+			: this(nummer, name, comment, price, stock, minStock, location, leverancier, orderCode, discontinued == "true", manufacturerPart)
+		{
+		}
+
+		/// <summary>
+		/// The supplier is looked up by name; when several share it the last one wins, and an
+		/// unknown name gets a new empty Supplier.
+		/// </summary>
+		public Component(int nummer, string name, string comment, float price, Int64 stock, Int64 minStock,
+		                 string location, string leverancier, string orderCode, bool discontinued, string manufacturerPart)
+		{
+			_nummer = nummer;
+			_name = name;
+			_beschrijving = comment;
+			_price = price;
+			_stock = stock;
+			MinStock = minStock;
+			_location = location;
+			_orderCode = orderCode;
+			_discontinued = discontinued;
+			_manufacturerPart = manufacturerPart;
+			_leverancier = new Supplier();
+			foreach (Supplier lev in Suppliers.Instance().GetList())
+			{
+				if (lev.Name == leverancier) _leverancier = lev;
+			}
+		}
+
+		/// <summary>
+		/// Writes the 12 ';' fields that Components.Load reads: number, name, comment, price,
+		/// stock, minimum stock, supplier, order code, location, "true"/"false", manufacturer part
+		/// and datasheet. Price uses the current culture format.
+		/// </summary>
+		public string SaveLine()
+		{
+			return Nummer + ";" + Name + ";" + Comment + ";" + Price + ";" + Stock + ";" + MinStock + ";"
+				+ Leverancier.ToString() + ";" + OrderCode + ";" + Location + ";" + (Discontinued ? "true" : "false") + ";"
+				+ ManufacturerPart + ";" + Datasheet;
+		}
 
 		# region properties
 		/// <summary>
@@ -29,7 +85,7 @@ namespace Stock
 		/// <summary>
 		/// Get or set the price
 		/// </summary>
-		public double Price
+		public float Price
 		{
 			get { return _price; }
 			set { _price = value; }
@@ -57,6 +113,64 @@ namespace Stock
 		{
 			get { return _minimum; }
 			set { _minimum = value; }
+		}
+		/// <summary>
+		/// The same value as Beschrijving.
+		/// </summary>
+		public string Comment
+		{
+			get { return _beschrijving; }
+			set { _beschrijving = value; }
+		}
+		/// <summary>
+		/// The same value as Minimum.
+		/// </summary>
+		public Int64 MinStock
+		{
+			get { return _minimum; }
+			set { _minimum = (int)value; }
+		}
+		public Int64 Stock
+		{
+			get { return _stock; }
+			set { _stock = value; }
+		}
+		public string Location
+		{
+			get { return _location; }
+			set { _location = value; }
+		}
+		public string OrderCode
+		{
+			get { return _orderCode; }
+			set { _orderCode = value; }
+		}
+		public string ManufacturerPart
+		{
+			get { return _manufacturerPart; }
+			set { _manufacturerPart = value; }
+		}
+		public string Datasheet
+		{
+			get { return _datasheet; }
+			set { _datasheet = value; }
+		}
+		public bool Discontinued
+		{
+			get { return _discontinued; }
+			set { _discontinued = value; }
+		}
+		public Supplier Leverancier
+		{
+			get { return _leverancier; }
+			set { _leverancier = value; }
+		}
+		/// <summary>
+		/// Price times stock.
+		/// </summary>
+		public float TotalPrice
+		{
+			get { return _price * _stock; }
 		}
         /// <summary>
         /// Joins the number, a comma and the trimmed name, so 12 and "Bout " give "12, Bout". A

@@ -17,7 +17,14 @@ namespace Stock
         string _beschrijving;
         float _prijs;
 
+		/// <summary>
+		/// This is the sale price. The form shows the margin as Prijs minus Aprijs and never stores
+		/// it.
+		/// </summary>
         public float Prijs { get { return _prijs; } set { _prijs = value; } }
+		/// <summary>
+		/// The product form sets this to the sum of part quantity times price.
+		/// </summary>
         public float Aprijs { get { return _Aprijs; } set { _Aprijs = value; } }
         public float TotaalPrijs { get { return _totaalPrijs; } set { _totaalPrijs = value; } }
 
@@ -66,6 +73,9 @@ namespace Stock
             get { return _nummer; }
             set { _nummer = value; }
         }
+		/// <summary>
+		/// Get or set the name
+		/// </summary>
         public string Naam
         {
             get { return _naam; }

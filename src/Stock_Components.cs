@@ -70,8 +70,8 @@ namespace Stock
         }
         /// <summary>
         /// Sets _nextComponent to the first gap in the sorted numbers. Example: numbers 1,2,4 give
-        /// 3, and numbers 3,5 give 1. If there is no gap, or the list is empty, the earlier value
-        /// stays in place, so numbers 1,2,3 do not give 4.
+        /// 3, and numbers 3,5 give 1. If there is no gap it is the highest number plus one, so
+        /// numbers 1,2,3 give 4, and an empty list gives 1.
         /// </summary>
         public void CheckNextComponentNumber()
         {
@@ -81,6 +81,7 @@ namespace Stock
                 nummers.Add(cp.Nummer);
             }
             nummers.Sort();
+            _nextComponent = nummers.Count > 0 ? nummers[nummers.Count - 1] + 1 : 1;
 
             if (nummers.Count>0)
             {
@@ -295,6 +296,7 @@ namespace Stock
                 itsEvents ev = new itsEvents();
                 writer.PageEvent = ev;
 
+                CalculateTotalCost();
                 document.Open();
                 CreateHeader(document,writer,lowStockReport);
                 CreateBody(document, writer, lowStockReport);
@@ -328,6 +330,7 @@ namespace Stock
                 itsEvents ev = new itsEvents();
                 writer.PageEvent = ev;
 
+                CalculateTotalCost();
                 document.Open();
                 CreateHeader(document, writer, false);
                 CreateBodyLocation(document, writer, false);
@@ -549,8 +552,8 @@ namespace Stock
             }
         }
         /// <summary>
-        /// TotalCost only reflects the list at the time of the last call. Reports read it without
-        /// recalculating, so call this first.
+        /// TotalCost only reflects the list at the time of the last call. The reports call this
+        /// before they print it.
         /// </summary>
         public void CalculateTotalCost()
         {

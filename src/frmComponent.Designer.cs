@@ -194,6 +194,7 @@ namespace Stock
             this.txtNummer.Name = "txtNummer";
             this.txtNummer.Size = new System.Drawing.Size(249, 20);
             this.txtNummer.TabIndex = 0;
+            this.txtNummer.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_KeyDown);
             this.txtNummer.Leave += new System.EventHandler(this.txtNummer_Leave);
             // 
             // txtComent
@@ -204,6 +205,7 @@ namespace Stock
             this.txtComent.Name = "txtComent";
             this.txtComent.Size = new System.Drawing.Size(249, 72);
             this.txtComent.TabIndex = 3;
+            this.txtComent.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_KeyDown);
             // 
             // txtNaam
             // 
@@ -212,6 +214,7 @@ namespace Stock
             this.txtNaam.Name = "txtNaam";
             this.txtNaam.Size = new System.Drawing.Size(249, 20);
             this.txtNaam.TabIndex = 1;
+            this.txtNaam.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_KeyDown);
             this.txtNaam.Leave += new System.EventHandler(this.txtNaam_Leave);
             // 
             // txtPrijs
@@ -221,6 +224,7 @@ namespace Stock
             this.txtPrijs.Name = "txtPrijs";
             this.txtPrijs.Size = new System.Drawing.Size(249, 20);
             this.txtPrijs.TabIndex = 2;
+            this.txtPrijs.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_KeyDown);
             // 
             // txtStock
             // 
@@ -229,6 +233,7 @@ namespace Stock
             this.txtStock.Name = "txtStock";
             this.txtStock.Size = new System.Drawing.Size(249, 20);
             this.txtStock.TabIndex = 4;
+            this.txtStock.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_KeyDown);
             // 
             // txtLocatie
             // 
@@ -237,6 +242,7 @@ namespace Stock
             this.txtLocatie.Name = "txtLocatie";
             this.txtLocatie.Size = new System.Drawing.Size(249, 20);
             this.txtLocatie.TabIndex = 7;
+            this.txtLocatie.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_KeyDown);
             // 
             // txtOrderCode
             // 
@@ -245,6 +251,7 @@ namespace Stock
             this.txtOrderCode.Name = "txtOrderCode";
             this.txtOrderCode.Size = new System.Drawing.Size(249, 20);
             this.txtOrderCode.TabIndex = 8;
+            this.txtOrderCode.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_KeyDown);
             // 
             // txtMinStock
             // 
@@ -253,6 +260,7 @@ namespace Stock
             this.txtMinStock.Name = "txtMinStock";
             this.txtMinStock.Size = new System.Drawing.Size(249, 20);
             this.txtMinStock.TabIndex = 5;
+            this.txtMinStock.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_KeyDown);
             // 
             // cboLeverancier
             // 
@@ -271,6 +279,7 @@ namespace Stock
             this.txtManufactPart.Name = "txtManufactPart";
             this.txtManufactPart.Size = new System.Drawing.Size(249, 20);
             this.txtManufactPart.TabIndex = 9;
+            this.txtManufactPart.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_KeyDown);
             // 
             // lblManfpart
             // 
@@ -297,6 +306,7 @@ namespace Stock
             this.txtDatasheet.Name = "txtDatasheet";
             this.txtDatasheet.Size = new System.Drawing.Size(417, 20);
             this.txtDatasheet.TabIndex = 11;
+            this.txtDatasheet.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_KeyDown);
             this.txtDatasheet.TextChanged += new System.EventHandler(this.txtDatasheet_TextChanged);
             // 
             // btnbrowse

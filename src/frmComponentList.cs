@@ -95,12 +95,12 @@ namespace Stock
 
         private void stockToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Components.Instance().CreateReport(lowstock: false);
+            Components.Instance().CreateReport(false, lowStockReport: false);
         }
 
         private void lowStockToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Components.Instance().CreateReport(lowstock:true);
+            Components.Instance().CreateReport(false, lowStockReport: true);
         }
 
         private void locatieToolStripMenuItem_Click(object sender, EventArgs e)
@@ -120,9 +120,8 @@ namespace Stock
         private void btnZoek_Click(object sender, EventArgs e)
         {
             // Both searches run on every keystroke with tool false, so the name search fills
-            // _gevondenComponenten without drawing it. The number search then appends its own
-            // matches to that same list and does the drawing, which means one item can appear
-            // twice.
+            // _gevondenComponenten without drawing it. The number search then appends the matches
+            // that are not in that list yet and does the drawing, so each item appears once.
             ZoekenOpNaam(false);
             ZoekenOpNummer(false);
         }
@@ -298,6 +297,8 @@ namespace Stock
                 // redraws them.
                 if (search.Contains('*'))
                 {
+                    _maxPage = (int)Math.Ceiling((_gevondenComponenten.Count / MAXFOUND));
+                    page = 1;
                     ListGevonden();
                     return;
                 }
@@ -308,7 +309,7 @@ namespace Stock
                 {
                     // Numbers are padded to four digits before matching, so "01" finds 10 through
                     // 19 as well as 100 through 199.
-                    if (l.Nummer.ToString("0000").Contains(search))
+                    if (l.Nummer.ToString("0000").Contains(search) && !_gevondenComponenten.Contains(l))
                     {
                         _gevondenComponenten.Add(l);
                     }
@@ -342,8 +343,10 @@ namespace Stock
             llblPrev.Location = new Point(llblPrev.Location.X, _heightLoc);
             lblPage.Location = new Point(lblPage.Location.X, _heightLoc);
             lblPage.Text = "1/1";
-            // On page 1 the label stays "1/1" and the links keep their old enabled state, unless a
-            // full page of ten is drawn further down.
+            // On page 1 the label stays "1/1" and both links are off, unless a full page of ten is
+            // drawn further down.
+            llblNext.Enabled = false;
+            llblPrev.Enabled = false;
             if (page > 1)
             {
                 lblPage.Text = page.ToString() + "/" + _maxPage.ToString();

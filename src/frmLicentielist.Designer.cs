@@ -103,6 +103,7 @@ namespace Stock
             this.llblNext.TabIndex = 9;
             this.llblNext.TabStop = true;
             this.llblNext.Text = "Next";
+            this.llblNext.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.llblNext_LinkClicked);
             // 
             // llblPrev
             // 
@@ -113,6 +114,7 @@ namespace Stock
             this.llblPrev.TabIndex = 8;
             this.llblPrev.TabStop = true;
             this.llblPrev.Text = "Previous";
+            this.llblPrev.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.llblPrev_LinkClicked);
             // 
             // frmLicentielist
             // 
@@ -128,6 +130,7 @@ namespace Stock
             this.Controls.Add(this.menuStrip1);
             this.Name = "frmLicentielist";
             this.Text = "Licenties";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmLicentielist_FormClosing);
             this.menuStrip1.ResumeLayout(false);
             this.menuStrip1.PerformLayout();
             this.ResumeLayout(false);

@@ -45,6 +45,31 @@ namespace Stock
             frm.New();
             frm.Show();
         }
+        private void frmLicentielist_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (Licenties.Instance().IsDirty) Licenties.Instance().Save();
+        }
+
+        private void llblNext_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            page++;
+            ListGevonden();
+        }
+
+        private void llblPrev_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            // Page 1 is the floor, and reaching it only disables the link.
+            if (page > 1)
+            {
+                page--;
+                ListGevonden();
+            }
+            else
+            {
+                llblPrev.Enabled = false;
+            }
+        }
+
         private void reportToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Licenties.Instance().CreateReport(true);
@@ -165,9 +190,11 @@ namespace Stock
             llblPrev.Location = new Point(llblPrev.Location.X, _heightLoc);
             lblPage.Location = new Point(lblPage.Location.X, _heightLoc);
 
-            // On page 1 the label stays "1/1" unless ten controls get placed, in which case the
-            // loop below rewrites it.
+            // On page 1 the label stays "1/1" and both links are off unless ten controls get
+            // placed, in which case the loop below rewrites them.
             lblPage.Text = "1/1";
+            llblNext.Enabled = false;
+            llblPrev.Enabled = false;
             if (page > 1)
             {
                 lblPage.Text = page.ToString() + "/" + _maxPage.ToString();

@@ -1,0 +1,77 @@
+using System;
+using System.IO;
+using System.Linq;
+using Xunit;
+
+namespace Stock.Tests
+{
+    [Collection("Stock")]
+    public class StartTests
+    {
+        [Fact]
+        public void FilesLoadedInTheStartOrderComeBackLinked()
+        {
+            Ui.WriteData("Stock", "Stock.txt", "7;WEERSTAND 10K;metaalfilm;0,25;100;20;Mouser;R10K-01;A1;false;MFR-25;", "Total Stock Cost;25");
+            Ui.WriteData("Stock", "Products.txt", "New Product", "VERSTERKER;9001;3;0,5;12,5;mono", "2;7", "", "Total Products Cost;37,5");
+            Ui.WriteData("Licenties", "Licenties.txt", "1;Office;jan;ABC-123;;");
+
+            Suppliers.Instance().GetList().Clear();
+            Suppliers.Instance().Load();
+            Components.Instance().Reload();
+            Products.Instance().Reload();
+            Licenties.Instance().GetList().Clear();
+            Licenties.Instance().Load();
+
+            Supplier mouser = Suppliers.Instance().GetList().Single(s => s.Name == "Mouser");
+            Component component = Components.Instance().GetList().Single();
+            Assert.Equal(7, component.Nummer);
+            Assert.Same(mouser, component.Leverancier);
+            Product product = Products.Instance().GetList().Single();
+            Assert.Equal("VERSTERKER", product.Naam);
+            Assert.Equal(12.5f, product.Prijs);
+            Samenstelling part = product.SamenstellingList.Single();
+            Assert.Same(component, part.component);
+            Assert.Equal(2, part.aantal);
+            Licentie licence = Licenties.Instance().GetList().Single();
+            Assert.Equal("ABC-123", licence.SerialCode);
+
+            Program.Logging.Flush();
+            string log = Path.Combine(Program.Path, "log", DateTime.Now.ToString("yyyy-MM-dd") + ".txt");
+            using (StreamReader reader = new StreamReader(new FileStream(log, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
+            {
+                string text = reader.ReadToEnd();
+                Assert.Contains("Start Logging", text);
+                Assert.Contains("Loaded Component nr: 7", text);
+            }
+        }
+
+        [Fact]
+        public void SuppliersSavedAndLoadedComeBack()
+        {
+            Suppliers.Instance().Save();
+            Suppliers.Instance().GetList().Clear();
+            Suppliers.Instance().Load();
+
+            Assert.Equal(new[] { "1;Mouser;Online;www.mouser.be;jan;geheim", "2;Farnell;Online;be.farnell.com;jan;geheim" },
+                Suppliers.Instance().GetList().Select(s => s.SaveLine()));
+        }
+
+        [Fact]
+        public void LabGearSavedAndLoadedComesBackAndIsReported()
+        {
+            LabGears gears = LabGears.Instance();
+            gears.GetList().Clear();
+            gears.Add(new LabGear("SCOOP", 3, 450.5f, 1, "Labo 2", "true", "DS1054Z", "Farnell", "4 kanalen"));
+            gears.Save();
+            gears.GetList().Clear();
+            gears.Load();
+
+            LabGear gear = gears.GetList().Single();
+            Assert.Equal("3;SCOOP;450,5;1;Labo 2;true;DS1054Z;Farnell;4 kanalen", gear.SaveLine());
+            Assert.Same(Suppliers.Instance().GetList().Single(s => s.Name == "Farnell"), gear.Leverancier);
+
+            gears.CreateReport(false);
+            Assert.Contains("SCOOP", Ui.PdfText(Ui.NewestReport("Gear", "Gear_report_")));
+        }
+    }
+}

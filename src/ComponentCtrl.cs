@@ -58,30 +58,30 @@ namespace Stock
             // 
             // lblNummer
             // 
-            this.lblNummer.Location = new System.Drawing.Point(5, 5);
+            this.lblNummer.Location = new System.Drawing.Point(5, 4);
             this.lblNummer.Name = "lblNummer";
-            this.lblNummer.Size = new System.Drawing.Size(40, 13);
+            this.lblNummer.Size = new System.Drawing.Size(40, 16);
             this.lblNummer.Click += new System.EventHandler(this.ComponentCtrl_Click);
             // 
             // lblNaam
             // 
-            this.lblNaam.Location = new System.Drawing.Point(50, 5);
+            this.lblNaam.Location = new System.Drawing.Point(50, 4);
             this.lblNaam.Name = "lblNaam";
-            this.lblNaam.Size = new System.Drawing.Size(230, 13);
+            this.lblNaam.Size = new System.Drawing.Size(230, 16);
             this.lblNaam.Click += new System.EventHandler(this.ComponentCtrl_Click);
             // 
             // lblStock
             // 
-            this.lblStock.Location = new System.Drawing.Point(285, 5);
+            this.lblStock.Location = new System.Drawing.Point(285, 4);
             this.lblStock.Name = "lblStock";
-            this.lblStock.Size = new System.Drawing.Size(90, 13);
+            this.lblStock.Size = new System.Drawing.Size(90, 16);
             this.lblStock.Click += new System.EventHandler(this.ComponentCtrl_Click);
             // 
             // lblLocatie
             // 
-            this.lblLocatie.Location = new System.Drawing.Point(380, 5);
+            this.lblLocatie.Location = new System.Drawing.Point(380, 4);
             this.lblLocatie.Name = "lblLocatie";
-            this.lblLocatie.Size = new System.Drawing.Size(95, 13);
+            this.lblLocatie.Size = new System.Drawing.Size(95, 16);
             this.lblLocatie.Click += new System.EventHandler(this.ComponentCtrl_Click);
             // 
             // ComponentCtrl

@@ -51,21 +51,21 @@ namespace Stock
             // 
             // lblNummer
             // 
-            this.lblNummer.Location = new System.Drawing.Point(5, 8);
+            this.lblNummer.Location = new System.Drawing.Point(5, 7);
             this.lblNummer.Name = "lblNummer";
-            this.lblNummer.Size = new System.Drawing.Size(40, 13);
+            this.lblNummer.Size = new System.Drawing.Size(40, 16);
             // 
             // lblNaam
             // 
-            this.lblNaam.Location = new System.Drawing.Point(50, 8);
+            this.lblNaam.Location = new System.Drawing.Point(50, 7);
             this.lblNaam.Name = "lblNaam";
-            this.lblNaam.Size = new System.Drawing.Size(270, 13);
+            this.lblNaam.Size = new System.Drawing.Size(270, 16);
             // 
             // lblAantal
             // 
-            this.lblAantal.Location = new System.Drawing.Point(325, 8);
+            this.lblAantal.Location = new System.Drawing.Point(325, 7);
             this.lblAantal.Name = "lblAantal";
-            this.lblAantal.Size = new System.Drawing.Size(45, 13);
+            this.lblAantal.Size = new System.Drawing.Size(45, 16);
             this.lblAantal.Text = "Aantal:";
             // 
             // txtAantal

@@ -55,23 +55,23 @@ namespace Stock
             // 
             // lblNaam
             // 
-            this.lblNaam.Location = new System.Drawing.Point(5, 5);
+            this.lblNaam.Location = new System.Drawing.Point(5, 4);
             this.lblNaam.Name = "lblNaam";
-            this.lblNaam.Size = new System.Drawing.Size(180, 13);
+            this.lblNaam.Size = new System.Drawing.Size(180, 16);
             this.lblNaam.Click += new System.EventHandler(this.LicentieCtrl_Click);
             // 
             // lblSerie
             // 
-            this.lblSerie.Location = new System.Drawing.Point(190, 5);
+            this.lblSerie.Location = new System.Drawing.Point(190, 4);
             this.lblSerie.Name = "lblSerie";
-            this.lblSerie.Size = new System.Drawing.Size(170, 13);
+            this.lblSerie.Size = new System.Drawing.Size(170, 16);
             this.lblSerie.Click += new System.EventHandler(this.LicentieCtrl_Click);
             // 
             // lblUsername
             // 
-            this.lblUsername.Location = new System.Drawing.Point(365, 5);
+            this.lblUsername.Location = new System.Drawing.Point(365, 4);
             this.lblUsername.Name = "lblUsername";
-            this.lblUsername.Size = new System.Drawing.Size(110, 13);
+            this.lblUsername.Size = new System.Drawing.Size(110, 16);
             this.lblUsername.Click += new System.EventHandler(this.LicentieCtrl_Click);
             // 
             // LicentieCtrl

@@ -60,30 +60,30 @@ namespace Stock
             // 
             // lblNummer
             // 
-            this.lblNummer.Location = new System.Drawing.Point(5, 5);
+            this.lblNummer.Location = new System.Drawing.Point(5, 4);
             this.lblNummer.Name = "lblNummer";
-            this.lblNummer.Size = new System.Drawing.Size(40, 13);
+            this.lblNummer.Size = new System.Drawing.Size(40, 16);
             this.lblNummer.Click += new System.EventHandler(this.ProductCtrl_Click);
             // 
             // lblNaam
             // 
-            this.lblNaam.Location = new System.Drawing.Point(50, 5);
+            this.lblNaam.Location = new System.Drawing.Point(50, 4);
             this.lblNaam.Name = "lblNaam";
-            this.lblNaam.Size = new System.Drawing.Size(230, 13);
+            this.lblNaam.Size = new System.Drawing.Size(230, 16);
             this.lblNaam.Click += new System.EventHandler(this.ProductCtrl_Click);
             // 
             // lblAantal
             // 
-            this.lblAantal.Location = new System.Drawing.Point(285, 5);
+            this.lblAantal.Location = new System.Drawing.Point(285, 4);
             this.lblAantal.Name = "lblAantal";
-            this.lblAantal.Size = new System.Drawing.Size(90, 13);
+            this.lblAantal.Size = new System.Drawing.Size(90, 16);
             this.lblAantal.Click += new System.EventHandler(this.ProductCtrl_Click);
             // 
             // lblPrijs
             // 
-            this.lblPrijs.Location = new System.Drawing.Point(380, 5);
+            this.lblPrijs.Location = new System.Drawing.Point(380, 4);
             this.lblPrijs.Name = "lblPrijs";
-            this.lblPrijs.Size = new System.Drawing.Size(95, 13);
+            this.lblPrijs.Size = new System.Drawing.Size(95, 16);
             this.lblPrijs.TextAlign = System.Drawing.ContentAlignment.TopRight;
             this.lblPrijs.Click += new System.EventHandler(this.ProductCtrl_Click);
             // 

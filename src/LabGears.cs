@@ -176,7 +176,7 @@ namespace Stock
                         // file order sets the next free number.
                         _lastNumber = Convert.ToInt16(sLine[0]);
 
-                        Program.Log("Loaded supplier nr: " + sLine[0]);
+                        Program.Log("Loaded LabGear nr: " + sLine[0]);
                     }
                     int count = _gears.Count;
                     if (count > 0)

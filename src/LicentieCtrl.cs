@@ -31,8 +31,8 @@ namespace Stock
 			frmLicentie frm = new frmLicentie();
 			frm.Licentie = _licence;
 			frm.Edit();
-			frm.FormClosed += delegate { Reinitialize(); };
-			frm.Show();
+			frm.ShowDialog();
+			Reinitialize();
 		}
 
 		public Licentie Licence

@@ -33,6 +33,7 @@ namespace Stock
         {
             Logging = new Logging();
             Suppliers.Instance().Load();
+            LabGears.Instance().Load();
             Components.Instance().Load();
             Products.Instance().Load();
             Licenties.Instance().Load();

@@ -46,6 +46,30 @@ namespace Stock.Tests
         }
 
         [Fact]
+        public void ClickedRowOpensTheLicenceAsADialogAndShowsTheEdit()
+        {
+            Licences("Office");
+            frmLicentielist list = new frmLicentielist();
+            list.Show();
+            Search(list, "*");
+            LicentieCtrl row = list.Controls.OfType<LicentieCtrl>().Single();
+            bool modal = false;
+            Ui.OnDialog<frmLicentie>(form =>
+            {
+                modal = form.Modal;
+                Ui.Click(form, "btnEdit_Click");
+                Ui.Type(form, "txtUsername", "piet");
+                Ui.Click(form, "btnSave_Click");
+            });
+            Ui.Click(row, "LicentieCtrl_Click");
+
+            Assert.True(modal);
+            Assert.Equal("piet", Ui.Get<Label>(row, "lblUsername").Text);
+            Assert.Equal("piet", Licenties.Instance().GetList().Single().Username);
+            list.Close();
+        }
+
+        [Fact]
         public void NameSearchWithStarFindsFragmentsInAnyOrder()
         {
             Licences("Adobe Pro", "Pro Tools Adapter", "Office Pro");

@@ -69,6 +69,8 @@ namespace Stock.Tests
             LabGear gear = gears.GetList().Single();
             Assert.Equal("3;SCOOP;450,5;1;Labo 2;true;DS1054Z;Farnell;4 kanalen", gear.SaveLine());
             Assert.Same(Suppliers.Instance().GetList().Single(s => s.Name == "Farnell"), gear.Leverancier);
+            Program.Logging.Flush();
+            Assert.Contains("Loaded LabGear nr: 3", File.ReadAllText(Path.Combine(Program.Path, "log", DateTime.Now.ToString("yyyy-MM-dd") + ".txt")));
 
             gears.CreateReport(false);
             Assert.Contains("SCOOP", Ui.PdfText(Ui.NewestReport("Gear", "Gear_report_")));

@@ -95,6 +95,17 @@ namespace Stock.Tests
             return text;
         }
 
+        /// <summary>
+        /// Today's log, flushed first and read while the log still holds it open.
+        /// </summary>
+        public static string LogText()
+        {
+            Program.Logging.Flush();
+            string log = Path.Combine(Program.Path, "log", DateTime.Now.ToString("yyyy-MM-dd") + ".txt");
+            using (StreamReader reader = new StreamReader(new FileStream(log, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
+                return reader.ReadToEnd();
+        }
+
         public static string DataFile(string folder, string file)
         {
             return Path.Combine(Program.Path, folder, file);

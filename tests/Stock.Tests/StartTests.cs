@@ -35,14 +35,9 @@ namespace Stock.Tests
             Licentie licence = Licenties.Instance().GetList().Single();
             Assert.Equal("ABC-123", licence.SerialCode);
 
-            Program.Logging.Flush();
-            string log = Path.Combine(Program.Path, "log", DateTime.Now.ToString("yyyy-MM-dd") + ".txt");
-            using (StreamReader reader = new StreamReader(new FileStream(log, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
-            {
-                string text = reader.ReadToEnd();
-                Assert.Contains("Start Logging", text);
-                Assert.Contains("Loaded Component nr: 7", text);
-            }
+            string text = Ui.LogText();
+            Assert.Contains("Start Logging", text);
+            Assert.Contains("Loaded Component nr: 7", text);
         }
 
         [Fact]
@@ -69,8 +64,7 @@ namespace Stock.Tests
             LabGear gear = gears.GetList().Single();
             Assert.Equal("3;SCOOP;450,5;1;Labo 2;true;DS1054Z;Farnell;4 kanalen", gear.SaveLine());
             Assert.Same(Suppliers.Instance().GetList().Single(s => s.Name == "Farnell"), gear.Leverancier);
-            Program.Logging.Flush();
-            Assert.Contains("Loaded LabGear nr: 3", File.ReadAllText(Path.Combine(Program.Path, "log", DateTime.Now.ToString("yyyy-MM-dd") + ".txt")));
+            Assert.Contains("Loaded LabGear nr: 3", Ui.LogText());
 
             gears.CreateReport(false);
             Assert.Contains("SCOOP", Ui.PdfText(Ui.NewestReport("Gear", "Gear_report_")));

@@ -17,7 +17,8 @@ namespace Stock
         private string _fn;
         private string _path;
         private LoggingLevel _Level = LoggingLevel.Low;
-        private TextWriter _tw = null;
+        private TextWriter _tw = TextWriter.Null;
+        private readonly object _lock = new object();
         private Thread _LogThread = null;
         private bool _LogThreadRunning = false;
         private bool _threadRunning = false;
@@ -98,32 +99,32 @@ namespace Stock
             _LogThreadRunning = true;
             while (_threadRunning)
             {
-                _tw.Flush();
+                Flush();
                 Thread.Sleep(2000);
             }
             WriteLine("Stop Logging");
-            _tw.Flush();
-            _tw.Close();
+            lock (_lock)
+            {
+                _tw.Flush();
+                _tw.Close();
+            }
             _LogThreadRunning = false;
         }
 
         public void WriteLine(LoggingLevel l, string t)
         {
-            // Environment.TickCount is counted from system boot, not from the start of this
-            // logger. Adding it to the startup time gives a later time than the real clock.
-            TimeSpan ts = TimeSpan.FromMilliseconds(Environment.TickCount);
-            DateTime time = _StartupTime + ts;
-
-            string s = time.ToString("HH:mm:ss.fff ") + l.ToString() + " :" + t.Trim();
-            // The writer is not synchronized; these calls and the flush thread use it at the same
-            // time.
-            _tw.WriteLine(s);
-            _tw.Flush();
+            string s = DateTime.Now.ToString("HH:mm:ss.fff ") + l.ToString() + " :" + t.Trim();
+            lock (_lock)
+            {
+                _tw.WriteLine(s);
+                _tw.Flush();
+            }
         }
         public void WriteLine(string t)
         {
             string s = DateTime.Now.ToString("HH:mm:ss.fff ") + _Level.ToString() + " :" + t.Trim();
-            _tw.WriteLine(s);
+            lock (_lock)
+                _tw.WriteLine(s);
         }
 
         public void Stop()
@@ -139,14 +140,23 @@ namespace Stock
                 while (_LogThreadRunning)
                 {
                     cnt++;
-                    if (cnt == 1000) { _LogThread.Abort(); }
+                    if (cnt == 1000)
+                    {
+                        // An aborted thread never clears the flag nor closes the writer itself.
+                        _LogThread.Abort();
+                        _LogThread.Join();
+                        lock (_lock)
+                            _tw.Close();
+                        _LogThreadRunning = false;
+                    }
                     Thread.Sleep(2);
                 }
             }
         }
         public void Flush()
         {
-            _tw.Flush();
+            lock (_lock)
+                _tw.Flush();
         }
     }
 }

@@ -28,8 +28,7 @@ namespace Stock
         private static string _pathReports = Program.Path + @"\Reports\Gear\";
         /// <summary>
         /// The report file number is _fileCount minus _fileCountLowStock; the other counter is
-        /// never changed here, so numbering starts at 000 on each run and an earlier report with
-        /// the same number is overwritten.
+        /// never changed here. _fileCount starts from the reports already in the folder.
         /// </summary>
         private static int _fileCount = 0;
         private static int _fileCountLowStock = 0;
@@ -47,6 +46,8 @@ namespace Stock
             
             if (!Directory.Exists(_pathReports))
                 Directory.CreateDirectory(_pathReports);
+            else
+                _fileCount = Directory.GetFiles(_pathReports, "*.pdf").Length;
         }
         /// <summary>
         /// Lazy creation with no locking, so this assumes calls from the UI thread only.
@@ -139,8 +140,7 @@ namespace Stock
                 Program.Log(e.ToString());
             }
 
-            // A missing data file is restored from the .bak copy, if there is one. In that case
-            // the restored rows are not read until Load is called again.
+            // A missing data file is restored from the .bak copy, if there is one, and then read.
             if (!File.Exists(_filePath))
             {
                 if (File.Exists(_filePath + ".bak"))
@@ -151,7 +151,7 @@ namespace Stock
                     File.Create(_filePath).Close();
                 Program.Log(" Created " + _filePath);
             }
-            else
+            if (File.Exists(_filePath))
             {
                 StreamReader reader = new StreamReader(_filePath, Encoding.UTF8);
 
@@ -161,22 +161,28 @@ namespace Stock
                     string[] sLine = new string[6];
 
                     // Each line needs at least nine ';'-separated fields, with fields 0 and 3
-                    // parsing as Int16. A short or bad line throws, which ends the loop, so that
-                    // line and all later lines are skipped while earlier lines stay loaded.
+                    // parsing as Int32. A short or bad line throws; it is logged and skipped, and
+                    // the later lines are still read.
                     while (!reader.EndOfStream)
                     {
                         line = reader.ReadLine();
                         sLine = new string[9];
                         sLine = line.Split(';');
-                        
-                        // Field order on disk is number, name, price, field 3, then five strings;
-                        // this has to match LabGear.SaveLine.
-                        _gears.Add(new LabGear(sLine[1], Convert.ToInt16(sLine[0]), (float)Convert.ToDouble(sLine[2]), Convert.ToInt16(sLine[3]), sLine[4], sLine[5],sLine[6],sLine[7],sLine[8]));
-                        // Takes the number of the last line read, not the highest number, so the
-                        // file order sets the next free number.
-                        _lastNumber = Convert.ToInt16(sLine[0]);
+                        try
+                        {
+                            // Field order on disk is number, name, price, field 3, then five strings;
+                            // this has to match LabGear.SaveLine.
+                            _gears.Add(new LabGear(sLine[1], Convert.ToInt32(sLine[0]), (float)Convert.ToDouble(sLine[2]), Convert.ToInt32(sLine[3]), sLine[4], sLine[5],sLine[6],sLine[7],sLine[8]));
+                            // Takes the number of the last line read, not the highest number, so the
+                            // file order sets the next free number.
+                            _lastNumber = Convert.ToInt32(sLine[0]);
 
-                        Program.Log("Loaded LabGear nr: " + sLine[0]);
+                            Program.Log("Loaded LabGear nr: " + sLine[0]);
+                        }
+                        catch (Exception ex)
+                        {
+                            Program.Log(ex.ToString());
+                        }
                     }
                     int count = _gears.Count;
                     if (count > 0)
@@ -233,9 +239,10 @@ namespace Stock
                 Program.Log(e.ToString());
             }
 
+            StreamWriter stream = null;
             try
             {
-                StreamWriter stream = new StreamWriter(_filePath, false, Encoding.UTF8);
+                stream = new StreamWriter(_filePath, false, Encoding.UTF8);
 
 
                 string saveLine;
@@ -261,6 +268,10 @@ namespace Stock
             {
                 Program.Log(ex.ToString());
             }
+            finally
+            {
+                if (stream != null) stream.Close();
+            }
         }
 
         private void CreateHeader(Document document, PdfWriter writer)
@@ -274,7 +285,7 @@ namespace Stock
 
             // The version is set as a character digit, which iTextSharp expects for its
             // PdfVersion.
-            writer.PdfVersion = '8';
+            writer.PdfVersion = PdfWriter.VERSION_1_7;
 
             //font Times Bold Italic 22 Blue
             BaseFont bf = BaseFont.CreateFont(BaseFont.TIMES_BOLDITALIC, BaseFont.CP1252, false);

@@ -71,7 +71,7 @@ namespace Stock
             document.AddCreationDate();
             document.AddCreator("Example Devices Stock Pogram");
 
-            writer.PdfVersion = '8';
+            writer.PdfVersion = PdfWriter.VERSION_1_7;
 
             //font Times Bold Italic 22 Blue
             BaseFont bf = BaseFont.CreateFont(BaseFont.TIMES_BOLDITALIC, BaseFont.CP1252, false);
@@ -149,7 +149,8 @@ namespace Stock
                 Document _document = new Document(PageSize.A4, 60f, 60f, 75f, 75f);
 
                 // If files in the folder were deleted so that numbers have gaps, the count can
-                // match an existing file name, and FileMode.Create then overwrites that file.
+                // match an existing file name; the number then moves on past it.
+                while (File.Exists(_pathReports + "License_report_" + (_fileCount).ToString("000") + ".pdf")) _fileCount++;
                 _fileName = _pathReports + "License_report_" + (_fileCount).ToString("000") + ".pdf";
 
                 PdfWriter _writer = PdfWriter.GetInstance(_document, new FileStream(_fileName, FileMode.Create));
@@ -240,12 +241,19 @@ namespace Stock
                         
 
                         // Needs at least five fields, with field 0 parsing as Int16. A bad line
-                        // ends loading at that point, and the lines before it stay loaded.
-                        _licenties.Add(new Licentie(Convert.ToInt16(sLine[0]), sLine[1], sLine[2], sLine[3], sLine[4]));
-                        // The next number follows the last line read, so numbers out of order in
-                        // the file can give a duplicate.
-                        _nextComponent = Convert.ToInt16(sLine[0]) + 1;
-                        Program.Log("Loaded Licentie nr: " + sLine[0]);
+                        // is logged and skipped, and the later lines are still read.
+                        try
+                        {
+                            _licenties.Add(new Licentie(Convert.ToInt16(sLine[0]), sLine[1], sLine[2], sLine[3], sLine[4]));
+                            // The next number follows the last line read, so numbers out of order in
+                            // the file can give a duplicate.
+                            _nextComponent = Convert.ToInt16(sLine[0]) + 1;
+                            Program.Log("Loaded Licentie nr: " + sLine[0]);
+                        }
+                        catch (Exception ex)
+                        {
+                            Program.Log(ex.ToString());
+                        }
                     }
                 }
                 catch (IOException e)
@@ -300,11 +308,10 @@ namespace Stock
                 Program.Log(e.ToString());
             }
 
+            StreamWriter stream = null;
             try
             {
-                // Not closed in a finally block, so if a write fails the file can stay open until
-                // the writer is collected.
-                StreamWriter stream = new StreamWriter(_filePath, false, Encoding.UTF8);
+                stream = new StreamWriter(_filePath, false, Encoding.UTF8);
                 
                 string saveLine;
                 
@@ -328,7 +335,10 @@ namespace Stock
             {
                 Program.Log(ex.ToString());
             }
-
+            finally
+            {
+                if (stream != null) stream.Close();
+            }
         }
         #endregion
         //getters and setters

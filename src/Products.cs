@@ -68,7 +68,7 @@ namespace Stock
             document.AddAuthor("Northwind Devices Alex Sample");
             document.AddCreationDate();
             document.AddCreator("Northwind Devices Stock Pogramm");
-            writer.PdfVersion = '8';
+            writer.PdfVersion = PdfWriter.VERSION_1_7;
 
             //Font
             BaseFont bfTimes = BaseFont.CreateFont(BaseFont.TIMES_BOLDITALIC, BaseFont.CP1252, false);
@@ -147,6 +147,7 @@ namespace Stock
         public void CreateReport(bool openPdfAfterCreation, bool lowStockReport = false)
         {
             string pdfPath = "";
+            FileStream stream = null;
             try
             {
                 Document document = new Document(iTextSharp.text.PageSize.A4, 60, 60, 75, 75);
@@ -157,15 +158,12 @@ namespace Stock
                 pdfPath = _pathReports + "Stock_report_" + (_fileCount - _fileCountLowStock).ToString("000") + ".pdf";
                 if (lowStockReport)
                 {
-                    // The low-stock counter is raised here, before writing, while the total count
-                    // is raised only after the document closes. If writing fails, the low-stock
-                    // counter stays one ahead of the total.
                     pdfPath = _pathReports + "Low_Stock_report_" + (_fileCountLowStock).ToString("000") + ".pdf";
-                    _fileCountLowStock++;
                 }
                 
                 // FileMode.Create overwrites an existing report that has the same number.
-                PdfWriter writer = PdfWriter.GetInstance(document, new FileStream(pdfPath, FileMode.Create));
+                stream = new FileStream(pdfPath, FileMode.Create);
+                PdfWriter writer = PdfWriter.GetInstance(document, stream);
 
                 itsEvents pageEvents = new itsEvents();
                 writer.PageEvent = pageEvents;
@@ -180,16 +178,20 @@ namespace Stock
                 // Close the PDF
                 document.Close();
 
-                // Raised after Close so that a failed write does not count toward the next
-                // standard number.
+                // Both counters are raised after Close so that a failed write does not count
+                // toward the next standard number.
                 _fileCount++;
+                if (lowStockReport) _fileCountLowStock++;
                 if (openPdfAfterCreation) System.Diagnostics.Process.Start(pdfPath);
             }
             catch (Exception ex)
             {
                 Program.Log(ex.ToString());
             }
-
+            finally
+            {
+                if (stream != null) stream.Close();
+            }
         }
 
         /// <summary>
@@ -302,42 +304,51 @@ namespace Stock
                         line = reader.ReadLine();
                         string[] parts = new string[5];
                         parts = line.Split(';');
-                        // After a marker comes either a product line with at least six ';' fields
-                        // or the closing "Total Products Cost;value" line.
-                        if (parts[0] != "Total Products Cost")
+                        // A product that does not parse throws; it is logged and skipped, and
+                        // the later products are still read.
+                        try
                         {
-                            Product product = new Product(parts[0], Convert.ToInt32(parts[1]), Convert.ToInt32(parts[2]), (float)Convert.ToDouble(parts[3]), (float)Convert.ToDouble(parts[4]), parts[5]);
-                            line = reader.ReadLine();
-                            if (product.Nummer > LastNummer) LastNummer = product.Nummer;
-                            // The lines that follow are "quantity;component number" until the next
-                            // marker or the total line. Components must already be loaded, because
-                            // an unmatched number is skipped without notice.
-                            while (line != "New Product" && !line.Contains("Total Products Cost"))
+                            // After a marker comes either a product line with at least six ';' fields
+                            // or the closing "Total Products Cost;value" line.
+                            if (parts[0] != "Total Products Cost")
                             {
-                                Samenstelling comp = new Samenstelling();
-                                // Lines without ';' are ignored, but they are still read and
-                                // consumed.
-                                if (line.Contains(';'))
+                                Product product = new Product(parts[0], Convert.ToInt32(parts[1]), Convert.ToInt32(parts[2]), (float)Convert.ToDouble(parts[3]), (float)Convert.ToDouble(parts[4]), parts[5]);
+                                line = reader.ReadLine();
+                                if (product.Nummer > LastNummer) LastNummer = product.Nummer;
+                                // The lines that follow are "quantity;component number" until the next
+                                // marker or the total line. Components must already be loaded, because
+                                // an unmatched number is skipped without notice.
+                                while (line != "New Product" && !line.Contains("Total Products Cost"))
                                 {
-                                    parts = line.Split(';');
-                                    comp.aantal = Convert.ToInt32(parts[0]);
-                                    foreach (Component item in Components.Instance().GetList())
+                                    Samenstelling comp = new Samenstelling();
+                                    // Lines without ';' are ignored, but they are still read and
+                                    // consumed.
+                                    if (line.Contains(';'))
                                     {
-                                        if (item.Nummer.ToString() == parts[1])
+                                        parts = line.Split(';');
+                                        comp.aantal = Convert.ToInt32(parts[0]);
+                                        foreach (Component item in Components.Instance().GetList())
                                         {
-                                            comp.component = item;
-                                            product.Add(comp);
+                                            if (item.Nummer.ToString() == parts[1])
+                                            {
+                                                comp.component = item;
+                                                product.Add(comp);
+                                            }
                                         }
                                     }
+                                    line = reader.ReadLine();
                                 }
-                                line = reader.ReadLine();
+                                _producten.Add(product);
                             }
-                            _producten.Add(product);
+                            else _totalCost = (float)Convert.ToDouble(parts[1]);
+                            // For a product this logs its second field, and for the total line it logs
+                            // the cost.
+                            Program.Log("Loaded Product nr: " + parts[1]);
                         }
-                        else _totalCost = (float)Convert.ToDouble(parts[1]);
-                        // For a product this logs its second field, and for the total line it logs
-                        // the cost.
-                        Program.Log("Loaded Product nr: " + parts[1]);
+                        catch (Exception ex)
+                        {
+                            Program.Log(ex.ToString());
+                        }
                     }
                 }
                 catch (System.IO.IOException ex)
@@ -375,9 +386,9 @@ namespace Stock
             }
             catch (Exception ex) { Program.Log(ex.ToString()); }
 
+            System.IO.StreamWriter writer = null;
             try
             {
-                System.IO.StreamWriter writer;
                 writer = new System.IO.StreamWriter(_filePath, false, Encoding.UTF8); //false for not append
                 string line;
                 float totalCosts = 0;
@@ -392,6 +403,7 @@ namespace Stock
                 writer.Flush();
                 writer.Close();
                 Program.Log("Products saved");
+                _isDirty = false;
             }
             catch (System.IO.IOException ex)
             {
@@ -402,7 +414,10 @@ namespace Stock
             {
                 Program.Log(ex.ToString());
             }
-            _isDirty = false;
+            finally
+            {
+                if (writer != null) writer.Close();
+            }
         }
 
         /// <summary>

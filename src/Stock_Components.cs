@@ -118,7 +118,7 @@ namespace Stock
             document.AddCreationDate();
             document.AddCreator("Samplewerk Stock Pogramm");
 
-            writer.PdfVersion = '8';
+            writer.PdfVersion = PdfWriter.VERSION_1_7;
 
             BaseFont bf = BaseFont.CreateFont(BaseFont.TIMES_BOLDITALIC, BaseFont.CP1252, false);
             Font f = new Font(bf, 22, Font.ITALIC | Font.UNDERLINE, BaseColor.BLUE);
@@ -276,6 +276,7 @@ namespace Stock
         public void CreateReport(bool openPdfAfterCreation, bool lowStockReport = false)
         {
             string filename = "";
+            FileStream stream = null;
             try
             {
                 Document document = new Document(PageSize.A4, 60f,60f,75f,75f);
@@ -286,13 +287,11 @@ namespace Stock
                 if (lowStockReport)
                 {
                     filename = _pathReports + "Low_Stock_report_" + (_fileCountLowStock).ToString("000") + ".pdf";
-                    // Only the low-stock counter advances here. _fileCount also rises after Close,
-                    // so the full-report number stays unchanged by a low-stock run.
-                    _fileCountLowStock++;
                 }
 
                 // FileMode.Create overwrites any existing report of the same name.
-                PdfWriter writer = PdfWriter.GetInstance(document, new FileStream(filename, FileMode.Create));
+                stream = new FileStream(filename, FileMode.Create);
+                PdfWriter writer = PdfWriter.GetInstance(document, stream);
                 itsEvents ev = new itsEvents();
                 writer.PageEvent = ev;
 
@@ -302,9 +301,11 @@ namespace Stock
                 CreateBody(document, writer, lowStockReport);
                 CreateFooter(document, writer, lowStockReport);
                 document.Close();
-                // The counter is raised only after the document closes without an exception. A
-                // failed report keeps its number for the next try.
+                // The counters are raised only after the document closes without an exception. A
+                // failed report keeps its number for the next try. A low-stock run raises both,
+                // so the full-report number stays unchanged by it.
                 _fileCount++;
+                if (lowStockReport) _fileCountLowStock++;
                 if(openPdfAfterCreation)
                 {
                     Process.Start(filename);
@@ -314,10 +315,15 @@ namespace Stock
             {
                 Program.Log(ex.ToString());
             }
+            finally
+            {
+                if (stream != null) stream.Close();
+            }
         }
         public void CreateReportLocation(bool openPdfAfterCreation = false)
         {
             string filename = "";
+            FileStream stream = null;
             try
             {
                 Document document = new Document(PageSize.A4, 60f, 60f, 75f, 75f);
@@ -326,7 +332,8 @@ namespace Stock
                 // name.
                 filename = _pathReports +"Stock_report_Location_" +(_fileCount - _fileCountLowStock).ToString("000") + ".pdf";
 
-                PdfWriter writer = PdfWriter.GetInstance(document, new FileStream(filename, FileMode.Create));
+                stream = new FileStream(filename, FileMode.Create);
+                PdfWriter writer = PdfWriter.GetInstance(document, stream);
                 itsEvents ev = new itsEvents();
                 writer.PageEvent = ev;
 
@@ -345,6 +352,10 @@ namespace Stock
             catch (System.Exception ex)
             {
                 Program.Log(ex.ToString());
+            }
+            finally
+            {
+                if (stream != null) stream.Close();
             }
         }
         /// <summary>
@@ -453,27 +464,36 @@ namespace Stock
                     // text field, and 10 leave it empty. Any other count uses a fixed false and
                     // empty text, and fewer than 9 fields throws at words[8].
                     words = strReaded.Split(';');
-                    // Skips the trailer line written by Save. It is checked before the number
-                    // parse, which would fail on it.
-                    if (words[0] != "Total Stock Cost")
+                    // A line that does not parse throws; it is logged and skipped, and the
+                    // later lines are still read.
+                    try
                     {
-                        if (words.Count() == 12)
+                        // Skips the trailer line written by Save. It is checked before the number
+                        // parse, which would fail on it.
+                        if (words[0] != "Total Stock Cost")
                         {
-                            // Fields 6, 7 and 8 reach the constructor in the order 8, 6, 7,
-                            // matching the order SaveLine writes them.
-                            Component cp = new Component(Convert.ToInt32(words[0]), words[1], words[2], (float)Convert.ToDouble(words[3]), Convert.ToInt64(words[4]), Convert.ToInt64(words[5]), words[8], words[6], words[7], words[9], words[10]);
-                            cp.Datasheet = words[11];
-                            _componenten.Add(cp);
-                        }
-                        else if (words.Count() == 11)
-                            _componenten.Add(new Component(Convert.ToInt32(words[0]), words[1], words[2], (float)Convert.ToDouble(words[3]), Convert.ToInt64(words[4]), Convert.ToInt64(words[5]), words[8], words[6], words[7], words[9], words[10]));
-                        else if (words.Count() == 10)
-                            _componenten.Add(new Component(Convert.ToInt32(words[0]), words[1], words[2], (float)Convert.ToDouble(words[3]), Convert.ToInt64(words[4]), Convert.ToInt64(words[5]), words[8], words[6], words[7], words[9], ""));
-                        else
-                            _componenten.Add(new Component(Convert.ToInt32(words[0]), words[1], words[2], (float)Convert.ToDouble(words[3]),Convert.ToInt64(words[4]), Convert.ToInt64(words[5]), words[8], words[6], words[7],false,""));
+                            if (words.Count() == 12)
+                            {
+                                // Fields 6, 7 and 8 reach the constructor in the order 8, 6, 7,
+                                // matching the order SaveLine writes them.
+                                Component cp = new Component(Convert.ToInt32(words[0]), words[1], words[2], (float)Convert.ToDouble(words[3]), Convert.ToInt64(words[4]), Convert.ToInt64(words[5]), words[8], words[6], words[7], words[9], words[10]);
+                                cp.Datasheet = words[11];
+                                _componenten.Add(cp);
+                            }
+                            else if (words.Count() == 11)
+                                _componenten.Add(new Component(Convert.ToInt32(words[0]), words[1], words[2], (float)Convert.ToDouble(words[3]), Convert.ToInt64(words[4]), Convert.ToInt64(words[5]), words[8], words[6], words[7], words[9], words[10]));
+                            else if (words.Count() == 10)
+                                _componenten.Add(new Component(Convert.ToInt32(words[0]), words[1], words[2], (float)Convert.ToDouble(words[3]), Convert.ToInt64(words[4]), Convert.ToInt64(words[5]), words[8], words[6], words[7], words[9], ""));
+                            else
+                                _componenten.Add(new Component(Convert.ToInt32(words[0]), words[1], words[2], (float)Convert.ToDouble(words[3]),Convert.ToInt64(words[4]), Convert.ToInt64(words[5]), words[8], words[6], words[7],false,""));
                         
+                        }
+                        Program.Log("Loaded Component nr: " + words[0]);
                     }
-                    Program.Log("Loaded Component nr: " + words[0]);
+                    catch (System.Exception ex)
+                    {
+                        Program.Log(ex.ToString());
+                    }
                 }
             }
             catch (IOException ex)
@@ -521,10 +541,11 @@ namespace Stock
             {
                 Program.Log(ex.ToString());
             }
+            StreamWriter sw = null;
             try
             {
                 string strSave;
-                StreamWriter sw = new StreamWriter(_filePath,false,Encoding.UTF8);
+                sw = new StreamWriter(_filePath,false,Encoding.UTF8);
                 float totalCost = 0;
                 foreach (Component cp in _componenten)
                 {
@@ -549,6 +570,10 @@ namespace Stock
             catch (System.Exception ex)
             {
                 Program.Log(ex.ToString());
+            }
+            finally
+            {
+                if (sw != null) sw.Close();
             }
         }
         /// <summary>

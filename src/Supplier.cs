@@ -58,10 +58,7 @@ namespace Stock
             return line;
         }
 
-        /// <summary>
-        /// Declared without override, so only calls made through a Supplier reference use it.
-        /// </summary>
-        public string ToString()
+        public override string ToString()
         {
             return Name;
         }

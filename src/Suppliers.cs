@@ -103,7 +103,7 @@ namespace Stock
                 else File.Create(_filePath).Close();
                 Program.Log(" Created " + _filePath);
             }
-            else
+            if (File.Exists(_filePath))
             {
                 System.IO.StreamReader reader = new System.IO.StreamReader(_filePath, Encoding.UTF8);
                 try
@@ -115,13 +115,20 @@ namespace Stock
                         line = reader.ReadLine();
                         parts = new string[6];
                         parts = line.Split(';');
-                        // Convert.ToInt16 limits supplier numbers to -32768..32767; a larger value
-                        // throws and ends the loading at that line.
-                        _suppliers.Add(new Supplier((int)Convert.ToInt16(parts[0]), parts[1], parts[2], parts[3], parts[4], parts[5]));
-                        // The next number is taken from the last line read, not from the highest
-                        // number, so the file order decides it.
-                        _lastNumber = Convert.ToInt16(parts[0]);
-                        Program.Log("Loaded supplier nr: " + parts[0]);
+                        // A short or bad line throws; it is logged and skipped, and the later
+                        // lines are still read.
+                        try
+                        {
+                            _suppliers.Add(new Supplier(Convert.ToInt32(parts[0]), parts[1], parts[2], parts[3], parts[4], parts[5]));
+                            // The next number is taken from the last line read, not from the highest
+                            // number, so the file order decides it.
+                            _lastNumber = Convert.ToInt32(parts[0]);
+                            Program.Log("Loaded supplier nr: " + parts[0]);
+                        }
+                        catch (Exception ex)
+                        {
+                            Program.Log(ex.ToString());
+                        }
                     }
                     //Laatste leveranciers bij lopen zetten
                     int lastInList = _suppliers.Count;
@@ -163,9 +170,9 @@ namespace Stock
             catch (Exception ex)
             { Program.Log(ex.ToString()); }
 
+            System.IO.StreamWriter writer = null;
             try
             {
-                System.IO.StreamWriter writer;
                 writer = new System.IO.StreamWriter(_filePath, false, Encoding.UTF8); //false for not appand
                 string line;
                 foreach (Supplier sup in _suppliers)
@@ -186,7 +193,10 @@ namespace Stock
             {
                 Program.Log(ex.ToString());
             }
-
+            finally
+            {
+                if (writer != null) writer.Close();
+            }
         }
 
         /// <summary>

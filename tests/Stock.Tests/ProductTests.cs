@@ -69,6 +69,21 @@ namespace Stock.Tests
         }
 
         [Fact]
+        public void AFailedSaveLeavesTheProductsUnsaved()
+        {
+            Products.Instance().IsDirty = true;
+            string shown = null;
+            Ui.OnDialog<Form>(box => shown = box.Text);
+            using (new System.IO.FileStream(Ui.DataFile("Stock", "Products.txt"), System.IO.FileMode.Open, System.IO.FileAccess.ReadWrite, System.IO.FileShare.None))
+                Products.Instance().Save();
+
+            Assert.NotNull(shown);
+            Assert.True(Products.Instance().IsDirty);
+            Products.Instance().Save();
+            Assert.False(Products.Instance().IsDirty);
+        }
+
+        [Fact]
         public void ProductListShowsTenRowsAPage()
         {
             Ui.WriteData("Stock", "Products.txt", Enumerable.Range(1, 11).SelectMany(n => new[] { "New Product", "PRODUCT " + n + ";" + n + ";1;1;2;" }).Concat(new[] { "Total Products Cost;22" }).ToArray());

@@ -49,6 +49,54 @@ namespace Stock.Tests
 
             Assert.Equal(new[] { "1;Mouser;Online;www.mouser.be;jan;geheim", "2;Farnell;Online;be.farnell.com;jan;geheim" },
                 Suppliers.Instance().GetList().Select(s => s.SaveLine()));
+            Assert.Equal("Mouser Farnell", string.Join(" ", Suppliers.Instance().GetList().Cast<object>()));
+        }
+
+        [Fact]
+        public void AMissingDataFileIsRestoredFromItsBackupAndRead()
+        {
+            string suppliers = Ui.DataFile("Stock", "Suppliers.txt");
+            File.Copy(suppliers, suppliers + ".bak", true);
+            File.Delete(suppliers);
+            Ui.WriteData("Stock", "LabGear.txt.bak", "4;VOEDING;99,5;2;Labo 1;false;PS-30;Mouser;30 V");
+            File.Delete(Ui.DataFile("Stock", "LabGear.txt"));
+            Suppliers.Instance().GetList().Clear();
+            LabGears.Instance().GetList().Clear();
+
+            Suppliers.Instance().Load();
+            LabGears.Instance().Load();
+            LabGears.Instance().Save();
+
+            Assert.Equal(2, Suppliers.Instance().GetList().Count);
+            Assert.Equal("VOEDING", LabGears.Instance().GetList().Single().Name);
+            Assert.Equal(new[] { "4;VOEDING;99,5;2;Labo 1;false;PS-30;Mouser;30 V" }, File.ReadAllLines(Ui.DataFile("Stock", "LabGear.txt")));
+        }
+
+        [Fact]
+        public void ABadLineIsSkippedAndTheLinesAfterItStillLoad()
+        {
+            string[] suppliers = File.ReadAllLines(Ui.DataFile("Stock", "Suppliers.txt"));
+            Ui.WriteData("Stock", "Suppliers.txt", "1;Mouser;Online;www.mouser.be;jan;geheim", "twee;Kapot", "2;Farnell;Online;be.farnell.com;jan;geheim");
+            Ui.WriteData("Stock", "LabGear.txt", "1;SCOOP;450,5;1;Labo 2;true;DS1054Z;Farnell;4 kanalen", "2;KAPOT", "40000;VOEDING;99,5;2;Labo 1;false;PS-30;Mouser;30 V");
+            Ui.WriteData("Stock", "Stock.txt", Ui.Component(1, "KABEL", "1,25", 4, 1, "A1"), "2;KAPOT;;duur;1;1", Ui.Component(3, "LED", "0,1", 40, 10, "A3"));
+            Ui.WriteData("Stock", "Products.txt", "New Product", "KAPOT;twee;1;1;1;", "1;1", "New Product", "LAMP;9002;1;0,5;2;", "1;3", "Total Products Cost;0,5");
+            Ui.WriteData("Licenties", "Licenties.txt", "1;Office;jan;A;;", "x;Kapot;;;;", "3;Visio;piet;C;;");
+
+            Suppliers.Instance().GetList().Clear();
+            Suppliers.Instance().Load();
+            LabGears.Instance().GetList().Clear();
+            LabGears.Instance().Load();
+            Components.Instance().Reload();
+            Products.Instance().Reload();
+            Licenties.Instance().GetList().Clear();
+            Licenties.Instance().Load();
+            File.WriteAllLines(Ui.DataFile("Stock", "Suppliers.txt"), suppliers);
+
+            Assert.Equal(new[] { 1, 2 }, Suppliers.Instance().GetList().Select(s => s.Number));
+            Assert.Equal(new[] { 1, 40000 }, LabGears.Instance().GetList().Select(g => g.Nummer));
+            Assert.Equal(new[] { 1, 3 }, Components.Instance().GetList().Select(c => c.Nummer));
+            Assert.Equal("LAMP", Products.Instance().GetList().Single().Naam);
+            Assert.Equal(new[] { 1, 3 }, Licenties.Instance().GetList().Select(l => l.Nummer));
         }
 
         [Fact]

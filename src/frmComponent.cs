@@ -156,8 +156,9 @@ namespace Stock
 
 
 
-			// A number of 0 saves nothing and returns false.
-			if (Nummer != 0)
+			// A number of 0, or one that another component already has, saves nothing and returns
+			// false.
+			if (Nummer != 0 && !Components.Instance().GetList().Exists(c => c.Nummer == Nummer && c != _component))
 
             {
 
@@ -256,7 +257,7 @@ namespace Stock
                     {
 
                         // Convert.ToInt32 throws on non-numeric text. That exception falls through
-                        // to the catch, where it is only logged.
+                        // to the catch, which says so and returns to the box.
                         if (comp.Nummer == Convert.ToInt32(txtNummer.Text))
 
                         {
@@ -299,6 +300,10 @@ namespace Stock
 
                 Program.Log(Ex.ToString());
 
+                MessageBox.Show("Ongeldig nummer", "Ongeldige invoer", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+
+                txtNummer.Focus();
+
             }
 
         }
@@ -327,16 +332,24 @@ namespace Stock
 
                 {
 
-                    // The Nummer getter throws here on non-numeric text, and this handler does not
-                    // catch it.
-                    if (Nummer == 0)
-
+                    // The Nummer getter throws here on non-numeric text; that is answered like an
+                    // invalid number.
+                    try
                     {
+                        if (Nummer == 0)
 
-                        MessageBox.Show("0 Nummer niet toegestaan", "Null error", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        {
 
+                            MessageBox.Show("0 Nummer niet toegestaan", "Null error", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+
+                            return;
+
+                        }
+                    }
+                    catch (FormatException)
+                    {
+                        MessageBox.Show("Ongeldig nummer", "Ongeldige invoer", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         return;
-
                     }
 
                 }
@@ -450,9 +463,18 @@ namespace Stock
 
         {
 
-            Save();
-
-            this.Close();
+            // The form stays open, with a message, when the number is 0 or taken, or when a
+            // number, stock or price box does not parse.
+            try
+            {
+                if (Save()) this.Close();
+                else if (Nummer == 0) MessageBox.Show("0 Nummer niet toegestaan", "Null error", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                else MessageBox.Show("Nummer bestaad reeds, Gelieve nieuwe op te geven.", "Bestaand volgnummer", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
+            catch (FormatException)
+            {
+                MessageBox.Show("Ongeldig nummer", "Ongeldige invoer", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
 
         }
 
@@ -601,12 +623,12 @@ namespace Stock
 
 
 
-                tmpValue = tmpValue.Replace('.', ',');
+                tmpValue = tmpValue.Replace('.', ',').Replace(",", System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator);
 
 
 
-                // Dots become commas before conversion, so "1.25" is parsed as "1,25". The result
-                // therefore depends on which decimal separator the current culture accepts.
+                // Dots and commas both become the current culture's decimal separator before
+                // conversion, so "1.25" and "1,25" both read as 1.25.
                 return (float)Convert.ToDouble(tmpValue);
 
             }

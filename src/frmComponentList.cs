@@ -361,6 +361,7 @@ namespace Stock
             foreach (var l in _componentctrls)
             {
                 this.Controls.Remove(l);
+                l.Dispose();
             }
 
             _componentctrls = new List<ComponentCtrl>();
@@ -369,6 +370,7 @@ namespace Stock
 
             if (_width + 10 < cc.Width)
                 this.Width = cc.Width + 30;
+            cc.Dispose();
 
             // Rows start below the search box at y 110, and the form grows by each row's height
             // plus a 5-pixel gap.

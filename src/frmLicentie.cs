@@ -69,15 +69,18 @@ namespace Stock
             if (dial.ShowDialog(this) == DialogResult.OK)
             {
                 string ini = dial.FileName;
-                // The chosen file is copied into a Licenses folder under Program.Path, and that
-                // copy's path is what the record keeps.
-                string uit = Program.Path+"\\Licenses\\";
+                // The chosen file is copied into this licence's own folder under Licenses in
+                // Program.Path, and that copy's path is what the record keeps.
+                string uit = Program.Path+"\\Licenses\\" + _nummer + "\\";
                 string filename = System.IO.Path.GetFileName(ini);
                 if (!System.IO.Directory.Exists(uit)) System.IO.Directory.CreateDirectory(uit);
-                // Overwrites a file of the same name already in the folder.
-                System.IO.File.Copy(ini, uit + filename,true);
+                // Overwrites a file of the same name already in the folder, unless it is the chosen
+                // file itself.
+                if (System.IO.Path.GetFullPath(ini) != System.IO.Path.GetFullPath(uit + filename))
+                    System.IO.File.Copy(ini, uit + filename,true);
                 txtLicensePath.Text = uit + filename;
             }
+            dial.Dispose();
         }
         /// <summary>
         /// zet de gegevens in de controsl

@@ -207,12 +207,14 @@ namespace Stock
             foreach (LicentieCtrl c in _licentieCtrls)
             {
                 this.Controls.Remove(c);
+                c.Dispose();
             }
             _licentieCtrls = new List<LicentieCtrl>();
 
             LicentieCtrl control = new LicentieCtrl();
             // The form is widened when a LicentieCtrl is wider than the form was at construction.
             if (_width + 10 < control.Width) this.Width = control.Width + 30;
+            control.Dispose();
 
             _height = 120;
             int aantal = 0;

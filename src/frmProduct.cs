@@ -163,9 +163,9 @@ namespace Stock
         /// </summary>
         public float Aprijs
         {
-            // Dots become commas before parsing with the current culture. Where the comma is the
-            // decimal separator, "12.5" and "12,5" both read as 12.5.
-            get { if (txtAprijs.Text != "")return (float)Convert.ToDouble(txtAprijs.Text.Replace('.',',')); else return 0; }
+            // Dots and commas both become the current culture's decimal separator before parsing,
+            // so "12.5" and "12,5" both read as 12.5.
+            get { if (txtAprijs.Text != "")return (float)Convert.ToDouble(txtAprijs.Text.Replace(".",",").Replace(",", System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator)); else return 0; }
             set { txtAprijs.Text = value.ToString(); }
         }
         /// <summary>
@@ -173,7 +173,7 @@ namespace Stock
         /// </summary>
         public float Prijs
         {
-            get { if (txtPrijs.Text != "")return (float)Convert.ToDouble(txtPrijs.Text.Replace('.',',')); else return 0; }
+            get { if (txtPrijs.Text != "")return (float)Convert.ToDouble(txtPrijs.Text.Replace(".",",").Replace(",", System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator)); else return 0; }
             set { txtPrijs.Text = value.ToString(); }
         }
         /// <summary>
@@ -181,7 +181,7 @@ namespace Stock
         /// </summary>
         public float VPrijs
         {
-            get { if (txtVerkoopprijs.Text != "")return (float)Convert.ToDouble(txtVerkoopprijs.Text.Replace('.',',')); else return 0; }
+            get { if (txtVerkoopprijs.Text != "")return (float)Convert.ToDouble(txtVerkoopprijs.Text.Replace(".",",").Replace(",", System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator)); else return 0; }
             set { txtVerkoopprijs.Text = value.ToString(); }
         }
          /// <summary>
@@ -244,6 +244,7 @@ namespace Stock
                 _samenstelling = f.SamenstellingsLijst;
                 Sort();
 			}
+            f.Dispose();
             // The product list is marked dirty even when the composition did not change.
             Products.Instance().IsDirty = true;
         }

@@ -45,9 +45,14 @@ namespace Stock
 		{
             // Created up front so the width below has a value when no row is shown.
             ComponentProductCtrl ci = new ComponentProductCtrl();
+            // Row i shows entry i of the list, so quantities typed in the rows are taken over
+            // before the rows are rebuilt.
+            for (int i = 0; i < _componentcontrols.Count; i++)
+                _hulp[i] = new Samenstelling { component = _hulp[i].component, aantal = _componentcontrols[i].Aantal };
 			foreach(ComponentProductCtrl c in _componentcontrols)
 			{
 				this.Controls.Remove(c);					
+				c.Dispose();
 			}
 			_componentcontrols = new List<ComponentProductCtrl>();
             _height = 100;

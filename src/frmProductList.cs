@@ -34,6 +34,7 @@ namespace Stock
             frmProduct frm = new frmProduct();
             frm.New = true;
             frm.ShowDialog();
+            frm.Dispose();
             // Reloads after the dialog closes so a newly added product shows in the count and
             // page.
             Reload();
@@ -58,11 +59,8 @@ namespace Stock
             }
             lblPagina.Text = _page.ToString() + "/" + _maxpage.ToString();
 
-            // Only disables Next when there is a single page; it is never re-enabled here.
-            if(_maxpage==1)
-            {
-                llblVolgende.Enabled=false;
-            }
+            // Next is on only while a later page exists, so it comes back when a product adds a page.
+            llblVolgende.Enabled = _page < _maxpage;
         }
 
         private void llblVorige_Click(object sender, EventArgs e)
@@ -130,6 +128,7 @@ namespace Stock
             frm.Component = false;
             frm.OpNummer = true;
             frm.ShowDialog();
+            frm.Dispose();
         }
 
         private void opNaamToolStripMenuItem_Click(object sender, EventArgs e)
@@ -138,6 +137,7 @@ namespace Stock
             frm.Component = false;
             frm.OpNummer = false;
             frm.ShowDialog();
+            frm.Dispose();
         }
 
     }

@@ -149,6 +149,7 @@ namespace Stock
 				foreach(ComponentCtrl c in _componentctrls)
 				{
 					this.Controls.Remove(c);					
+					c.Dispose();
 				}
 				_componentctrls = new List<ComponentCtrl>();
 				ComponentCtrl cc = new ComponentCtrl();
@@ -173,6 +174,7 @@ namespace Stock
 				foreach(ProductCtrl c in _productctrls)
 				{
 					this.Controls.Remove(c);					
+					c.Dispose();
 				}
 				_productctrls = new List<ProductCtrl>();
 				ProductCtrl pc = new ProductCtrl();

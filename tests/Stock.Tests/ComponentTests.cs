@@ -138,5 +138,65 @@ namespace Stock.Tests
             Assert.Single(list.Controls.OfType<ComponentCtrl>());
             Assert.False(next.Enabled);
         }
+
+        static string Message(Action action)
+        {
+            string caption = null;
+            Ui.OnDialog<Form>(box => caption = box.Text);
+            action();
+            return caption;
+        }
+
+        [Fact]
+        public void SaveKeepsTheFormOpenOnANumberOrValueThatCannotBeSaved()
+        {
+            Ui.WriteData("Stock", "Stock.txt", Ui.Component(1, "KABEL", "1,25", 4, 1, "A1"));
+            Components.Instance().Reload();
+            frmComponent form = new frmComponent();
+            form.New();
+            form.Show();
+            TextBox nummer = Ui.Get<TextBox>(form, "txtNummer");
+            Ui.Type(form, "txtNaam", "LED");
+
+            nummer.Text = "twee";
+            Assert.Equal("Ongeldige invoer", Message(() => Ui.Raise(nummer, "OnKeyDown", new KeyEventArgs(Keys.Return))));
+            Assert.Equal("Ongeldige invoer", Message(() => Ui.Click(form, "btnSave_Click")));
+            nummer.Text = "0";
+            Assert.Equal("Null error", Message(() => Ui.Click(form, "btnSave_Click")));
+            nummer.Text = "1";
+            Assert.Equal("Bestaand volgnummer", Message(() => Ui.Click(form, "btnSave_Click")));
+            nummer.Text = "2";
+            Ui.Type(form, "txtPrijs", "duur");
+            Assert.Equal("Ongeldige invoer", Message(() => Ui.Click(form, "btnSave_Click")));
+            Assert.True(form.Visible);
+            Assert.Equal(new[] { 1 }, Components.Instance().GetList().Select(c => c.Nummer));
+
+            Ui.Type(form, "txtPrijs", "0,5");
+            Ui.Click(form, "btnSave_Click");
+            Assert.False(form.Visible);
+            Assert.Equal(new[] { 1, 2 }, Components.Instance().GetList().Select(c => c.Nummer));
+        }
+
+        [Fact]
+        public void PricesReadTheSameWhereTheDecimalSeparatorIsADot()
+        {
+            System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+            try
+            {
+                frmComponent component = new frmComponent();
+                Ui.Type(component, "txtPrijs", "1,25");
+                Assert.Equal(1.25f, component.Price);
+                frmProduct product = new frmProduct();
+                Ui.Type(product, "txtVerkoopprijs", "12.5");
+                Ui.Type(product, "txtPrijs", "2,5");
+                Assert.Equal(12.5f, product.VPrijs);
+                Assert.Equal(2.5f, product.Prijs);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
     }
 }

@@ -75,7 +75,7 @@ namespace Stock.Tests
             timer.Interval = 50;
             timer.Tick += delegate
             {
-                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault();
+                T dialog = Application.OpenForms.OfType<T>().LastOrDefault();
                 if (dialog == null) return;
                 timer.Stop();
                 action(dialog);

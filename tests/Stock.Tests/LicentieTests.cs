@@ -109,5 +109,40 @@ namespace Stock.Tests
             Assert.Contains("Eagle", report);
             Assert.Contains("SN-1", report);
         }
+
+        static string PickLicenseFile(frmLicentie form, string file)
+        {
+            Ui.OnDialog<Form>(dialog =>
+            {
+                dialog.Controls.OfType<ComboBox>().Last(c => c.GetType() == typeof(ComboBox)).Text = file;
+                dialog.Controls.OfType<Button>().Single(b => b.Text == "Open").PerformClick();
+            });
+            Ui.Click(form, "btnLicense_Click");
+            return Ui.Get<TextBox>(form, "txtLicensePath").Text;
+        }
+
+        [Fact]
+        public void EachLicenceKeepsItsOwnCopyOfItsFile()
+        {
+            Licences("Office");
+            Directory.CreateDirectory(Path.Combine(Program.Path, "a"));
+            Directory.CreateDirectory(Path.Combine(Program.Path, "b"));
+            File.WriteAllText(Path.Combine(Program.Path, "a", "sleutel.lic"), "A");
+            File.WriteAllText(Path.Combine(Program.Path, "b", "sleutel.lic"), "B");
+            frmLicentie first = new frmLicentie();
+            first.New();
+            first.Show();
+            string kept = PickLicenseFile(first, Path.Combine(Program.Path, "a", "sleutel.lic"));
+            Assert.Equal(kept, PickLicenseFile(first, Path.GetFullPath(kept)));
+            Ui.Click(first, "btnSave_Click");
+            frmLicentie second = new frmLicentie();
+            second.New();
+            second.Show();
+            string other = PickLicenseFile(second, Path.Combine(Program.Path, "b", "sleutel.lic"));
+            second.Close();
+
+            Assert.Equal("A", File.ReadAllText(kept));
+            Assert.Equal("B", File.ReadAllText(other));
+        }
     }
 }

@@ -86,15 +86,36 @@ namespace Stock.Tests
         [Fact]
         public void ProductListShowsTenRowsAPage()
         {
-            Ui.WriteData("Stock", "Products.txt", Enumerable.Range(1, 11).SelectMany(n => new[] { "New Product", "PRODUCT " + n + ";" + n + ";1;1;2;" }).Concat(new[] { "Total Products Cost;22" }).ToArray());
+            Ui.WriteData("Stock", "Products.txt", Enumerable.Range(1, 10).SelectMany(n => new[] { "New Product", "PRODUCT " + n + ";" + n + ";1;1;2;" }).Concat(new[] { "Total Products Cost;20" }).ToArray());
             Products.Instance().Reload();
             frmProductList list = new frmProductList();
             list.Show();
             Assert.Equal(10, list.Controls.OfType<ProductCtrl>().Count(c => c.Visible));
+            Assert.False(Ui.Get<LinkLabel>(list, "llblVolgende").Enabled);
+            Ui.OnDialog<frmProduct>(form =>
+            {
+                Ui.Type(form, "txtNaam", "PRODUCT 11");
+                Ui.Click(form, "btnSave_Click");
+            });
+            Ui.Click(list, "newToolStripMenuItem_Click");
+            Assert.True(Ui.Get<LinkLabel>(list, "llblVolgende").Enabled);
 
             Ui.Raise(Ui.Get<LinkLabel>(list, "llblVolgende"), "OnClick", EventArgs.Empty);
             Assert.Equal(new[] { "PRODUCT 11" }, list.Controls.OfType<ProductCtrl>().Where(c => c.Visible).Select(c => c.Component.Naam));
             list.Close();
+        }
+
+        [Fact]
+        public void QuantitiesTypedInTheRowsStayWhenAnotherComponentIsAdded()
+        {
+            Ui.WriteData("Stock", "Stock.txt", Ui.Component(1, "PRINT", "2,5", 10, 1, "A"), Ui.Component(2, "DOOS", "4", 10, 1, "B"));
+            Components.Instance().Reload();
+            frmProductAddComponent add = new frmProductAddComponent(new Product());
+            Add(add, "1", "2");
+            Ui.Type(Ui.Get<System.Collections.Generic.List<ComponentProductCtrl>>(add, "_componentcontrols").Single(), "txtAantal", "5");
+            Add(add, "2", "1");
+
+            Assert.Equal(new[] { "5", "1" }, Ui.Get<System.Collections.Generic.List<ComponentProductCtrl>>(add, "_componentcontrols").Select(c => Ui.Get<TextBox>(c, "txtAantal").Text));
         }
     }
 }

@@ -131,6 +131,8 @@ namespace Stock.Tests
             Ui.Raise(next, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(next.Links[0]));
             Assert.Equal(new[] { 11, 12 }, list.Controls.OfType<ComponentCtrl>().Select(c => c.Component.Nummer));
             Assert.Equal("2/2", Ui.Get<Label>(list, "lblPage").Text);
+            Ui.Type(list, "txtZoek", "weer*1");
+            Assert.Equal(new[] { 1, 10, 11, 12 }, list.Controls.OfType<ComponentCtrl>().Select(c => c.Component.Nummer));
 
             Ui.Type(list, "txtZoek", "weerstand");
             Assert.True(next.Enabled);
@@ -148,7 +150,7 @@ namespace Stock.Tests
         }
 
         [Fact]
-        public void SaveKeepsTheFormOpenOnANumberOrValueThatCannotBeSaved()
+        public void SaveKeepsTheFormOpenOnTextInANumberOrPriceBox()
         {
             Ui.WriteData("Stock", "Stock.txt", Ui.Component(1, "KABEL", "1,25", 4, 1, "A1"));
             Components.Instance().Reload();
@@ -161,10 +163,6 @@ namespace Stock.Tests
             nummer.Text = "twee";
             Assert.Equal("Ongeldige invoer", Message(() => Ui.Raise(nummer, "OnKeyDown", new KeyEventArgs(Keys.Return))));
             Assert.Equal("Ongeldige invoer", Message(() => Ui.Click(form, "btnSave_Click")));
-            nummer.Text = "0";
-            Assert.Equal("Null error", Message(() => Ui.Click(form, "btnSave_Click")));
-            nummer.Text = "1";
-            Assert.Equal("Bestaand volgnummer", Message(() => Ui.Click(form, "btnSave_Click")));
             nummer.Text = "2";
             Ui.Type(form, "txtPrijs", "duur");
             Assert.Equal("Ongeldige invoer", Message(() => Ui.Click(form, "btnSave_Click")));

@@ -385,6 +385,7 @@ namespace Stock
 		public void CreateReport(bool openPdfAfterCreation)
 		{
             string _fileName = "";
+            FileStream _stream = null;
             try
             {
                 //Creates the report and fize and size and margins
@@ -393,7 +394,8 @@ namespace Stock
                 // FileMode.Create replaces any existing report of the same name without asking.
                 _fileName = _pathReports + "Gear_report_" + (_fileCount - _fileCountLowStock).ToString("000") + ".pdf";
 
-                PdfWriter _writer = PdfWriter.GetInstance(_document, new FileStream(_fileName, FileMode.Create));
+                _stream = new FileStream(_fileName, FileMode.Create);
+                PdfWriter _writer = PdfWriter.GetInstance(_document, _stream);
 
                 itsEvents _event = new itsEvents();
                 _writer.PageEvent = _event;
@@ -418,6 +420,10 @@ namespace Stock
             catch (Exception e)
             {
                 Program.Log(e.ToString());
+            }
+            finally
+            {
+                if (_stream != null) _stream.Close();
             }
 		}
          

@@ -142,6 +142,7 @@ namespace Stock
         public void CreateReport(bool openPdfAfterCreation)
         {
             string _fileName = "";
+            FileStream _stream = null;
 
             try
             {
@@ -153,7 +154,8 @@ namespace Stock
                 while (File.Exists(_pathReports + "License_report_" + (_fileCount).ToString("000") + ".pdf")) _fileCount++;
                 _fileName = _pathReports + "License_report_" + (_fileCount).ToString("000") + ".pdf";
 
-                PdfWriter _writer = PdfWriter.GetInstance(_document, new FileStream(_fileName, FileMode.Create));
+                _stream = new FileStream(_fileName, FileMode.Create);
+                PdfWriter _writer = PdfWriter.GetInstance(_document, _stream);
 
                 itsEvents _event = new itsEvents();
                 _writer.PageEvent = _event;
@@ -176,6 +178,10 @@ namespace Stock
             catch (Exception e)
             {
                 Program.Log(e.ToString());
+            }
+            finally
+            {
+                if (_stream != null) _stream.Close();
             }
         }
 

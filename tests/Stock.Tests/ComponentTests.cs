@@ -141,14 +141,6 @@ namespace Stock.Tests
             Assert.False(next.Enabled);
         }
 
-        static string Message(Action action)
-        {
-            string caption = null;
-            Ui.OnDialog<Form>(box => caption = box.Text);
-            action();
-            return caption;
-        }
-
         [Fact]
         public void SaveKeepsTheFormOpenOnTextInANumberOrPriceBox()
         {
@@ -161,11 +153,11 @@ namespace Stock.Tests
             Ui.Type(form, "txtNaam", "LED");
 
             nummer.Text = "twee";
-            Assert.Equal("Ongeldige invoer", Message(() => Ui.Raise(nummer, "OnKeyDown", new KeyEventArgs(Keys.Return))));
-            Assert.Equal("Ongeldige invoer", Message(() => Ui.Click(form, "btnSave_Click")));
+            Assert.Equal("Ongeldige invoer", Ui.Message(() => Ui.Raise(nummer, "OnKeyDown", new KeyEventArgs(Keys.Return))));
+            Assert.Equal("Ongeldige invoer", Ui.Message(() => Ui.Click(form, "btnSave_Click")));
             nummer.Text = "2";
             Ui.Type(form, "txtPrijs", "duur");
-            Assert.Equal("Ongeldige invoer", Message(() => Ui.Click(form, "btnSave_Click")));
+            Assert.Equal("Ongeldige invoer", Ui.Message(() => Ui.Click(form, "btnSave_Click")));
             Assert.True(form.Visible);
             Assert.Equal(new[] { 1 }, Components.Instance().GetList().Select(c => c.Nummer));
 

@@ -66,8 +66,8 @@ namespace Stock.Tests
         }
 
         /// <summary>
-        /// Runs action on the dialog of type T once it is open, then closes it, so that a handler
-        /// that shows the dialog returns.
+        /// Runs action on the newest open form of type T once there is one, then closes it, so that
+        /// a handler that shows the dialog returns.
         /// </summary>
         public static void OnDialog<T>(Action<T> action) where T : Form
         {
@@ -82,6 +82,17 @@ namespace Stock.Tests
                 if (dialog.Visible) dialog.Close();
             };
             timer.Start();
+        }
+
+        /// <summary>
+        /// The caption of the message box that action shows, once it is closed.
+        /// </summary>
+        public static string Message(Action action)
+        {
+            string caption = null;
+            OnDialog<Form>(box => caption = box.Text);
+            action();
+            return caption;
         }
 
         /// <summary>

@@ -27,12 +27,10 @@ namespace Stock.Tests
             string path = Program.Path;
             Program.Path = Path.Combine(path, "unopenable");
             Directory.CreateDirectory(Path.Combine(Program.Path, "log", DateTime.Now.ToString("yyyy-MM-dd") + ".txt"));
-            string shown = null;
-            Ui.OnDialog<Form>(box => shown = box.Text);
-            Logging logging = new Logging();
+            Logging logging = null;
+            Assert.Equal("Logging Error", Ui.Message(() => logging = new Logging()));
             Program.Path = path;
 
-            Assert.Equal("Logging Error", shown);
             logging.WriteLine("after the error");
             logging.WriteLine(LoggingLevel.High, "after the error");
             logging.Flush();

@@ -72,12 +72,9 @@ namespace Stock.Tests
         public void AFailedSaveLeavesTheProductsUnsaved()
         {
             Products.Instance().IsDirty = true;
-            string shown = null;
-            Ui.OnDialog<Form>(box => shown = box.Text);
             using (new System.IO.FileStream(Ui.DataFile("Stock", "Products.txt"), System.IO.FileMode.Open, System.IO.FileAccess.ReadWrite, System.IO.FileShare.None))
-                Products.Instance().Save();
+                Assert.NotNull(Ui.Message(() => Products.Instance().Save()));
 
-            Assert.NotNull(shown);
             Assert.True(Products.Instance().IsDirty);
             Products.Instance().Save();
             Assert.False(Products.Instance().IsDirty);

@@ -22,8 +22,6 @@ namespace Stock
         private Thread _LogThread = null;
         private bool _LogThreadRunning = false;
         private bool _threadRunning = false;
-        
-        private DateTime _StartupTime = DateTime.Now;
 
         public Logging()
         {

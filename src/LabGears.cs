@@ -289,12 +289,12 @@ namespace Stock
 
             //font Times Bold Italic 22 Blue
             BaseFont bf = BaseFont.CreateFont(BaseFont.TIMES_BOLDITALIC, BaseFont.CP1252, false);
-            Font FontPelreLin = new Font(bf, 22, Font.ITALIC | Font.UNDERLINE, BaseColor.BLUE);
+            Font FontTitle = new Font(bf, 22, Font.ITALIC | Font.UNDERLINE, BaseColor.BLUE);
 
-            Paragraph _paragraphPelreLin = new Paragraph("Lijst van Gear", FontPelreLin);
-            _paragraphPelreLin.Alignment = Element.ALIGN_CENTER;
+            Paragraph _paragraphTitle = new Paragraph("Lijst van Gear", FontTitle);
+            _paragraphTitle.Alignment = Element.ALIGN_CENTER;
 
-            document.Add(_paragraphPelreLin);
+            document.Add(_paragraphTitle);
         }
 
         private void CreateBody(Document document, PdfWriter writer)
@@ -312,13 +312,12 @@ namespace Stock
             int[] tableWidth = new int[] { 25, 80, 20, 35, 40 };
             _tableBody.SetWidths(tableWidth);
 
-            // Border values are Rectangle bit flags (TOP=1, BOTTOM=2, LEFT=4, RIGHT=8); 0 | 1 | 2
-            // means top and bottom. The first column adds the left border and the last adds the
-            // right, which closes the table outline.
-            _tableBody.DefaultCell.Border = 0 | 1 | 2;
+            // Every cell has a top and bottom border. The first column adds the left border and the
+            // last adds the right, which closes the table outline.
+            _tableBody.DefaultCell.Border = Rectangle.TOP_BORDER | Rectangle.BOTTOM_BORDER;
 
             PdfPCell _cell = new PdfPCell(new Phrase("Nummer"));
-            _cell.Border = 1 | 4 | 2;
+            _cell.Border = Rectangle.TOP_BORDER | Rectangle.LEFT_BORDER | Rectangle.BOTTOM_BORDER;
 
             _tableBody.AddCell(_cell);
 
@@ -327,19 +326,19 @@ namespace Stock
             
             _cell = new PdfPCell(new Phrase("Prijs"));
             _cell.HorizontalAlignment = Element.ALIGN_RIGHT;
-            _cell.Border = 0 | 1 | 2;
+            _cell.Border = Rectangle.TOP_BORDER | Rectangle.BOTTOM_BORDER;
 
             _tableBody.AddCell(_cell);
 
             _cell = new PdfPCell(new Phrase("Leverancier"));
             _cell.HorizontalAlignment = Element.ALIGN_RIGHT;
-            _cell.Border = 0 | 1 | 2;
+            _cell.Border = Rectangle.TOP_BORDER | Rectangle.BOTTOM_BORDER;
 
             _tableBody.AddCell(_cell);
 
             _cell = new PdfPCell(new Phrase("Location"));
             _cell.HorizontalAlignment = Element.ALIGN_RIGHT;
-            _cell.Border = 1 | 8 | 2;
+            _cell.Border = Rectangle.TOP_BORDER | Rectangle.RIGHT_BORDER | Rectangle.BOTTOM_BORDER;
 
             _tableBody.AddCell(_cell);
 
@@ -348,28 +347,28 @@ namespace Stock
                 // Gear numbers are padded to four digits, so 7 prints as 0007. Prices use the
                 // current culture's currency format with two decimals.
                 _cell = new PdfPCell(new Phrase(f.Nummer.ToString("0000"), FontContent));
-                _cell.Border = 1 | 4 | 2;
+                _cell.Border = Rectangle.TOP_BORDER | Rectangle.LEFT_BORDER | Rectangle.BOTTOM_BORDER;
                 _tableBody.AddCell(_cell);
 
                 _cell = new PdfPCell(new Phrase(f.Name, FontContent));
-                _cell.Border = 0 | 1 | 2;
+                _cell.Border = Rectangle.TOP_BORDER | Rectangle.BOTTOM_BORDER;
                 _tableBody.AddCell(_cell);
 
                 _cell = new PdfPCell(new Phrase(f.Price.ToString("c2"), FontContent));
                 _cell.HorizontalAlignment = Element.ALIGN_RIGHT;
-                _cell.Border = 0 | 1 | 2;
+                _cell.Border = Rectangle.TOP_BORDER | Rectangle.BOTTOM_BORDER;
                 _tableBody.AddCell(_cell);
 
 
                 _cell = new PdfPCell(new Phrase(f.Leverancier.ToString(), FontContent));
                 _cell.HorizontalAlignment = Element.ALIGN_RIGHT;
-                _cell.Border = 0 | 1 | 2;
+                _cell.Border = Rectangle.TOP_BORDER | Rectangle.BOTTOM_BORDER;
 
                 _tableBody.AddCell(_cell);
 
                 _cell = new PdfPCell(new Phrase(f.Location, FontContent));
                 _cell.HorizontalAlignment = Element.ALIGN_RIGHT;
-                _cell.Border = 1 | 8 | 2;
+                _cell.Border = Rectangle.TOP_BORDER | Rectangle.RIGHT_BORDER | Rectangle.BOTTOM_BORDER;
 
                 _tableBody.AddCell(_cell);
             }

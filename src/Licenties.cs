@@ -75,11 +75,11 @@ namespace Stock
 
             //font Times Bold Italic 22 Blue
             BaseFont bf = BaseFont.CreateFont(BaseFont.TIMES_BOLDITALIC, BaseFont.CP1252, false);
-            Font FontPelreLin = new Font(bf, 22, Font.ITALIC | Font.UNDERLINE, BaseColor.BLUE);
+            Font FontTitle = new Font(bf, 22, Font.ITALIC | Font.UNDERLINE, BaseColor.BLUE);
 
-            Paragraph _paragraphPelreLin = new Paragraph("Lijst van Licenties", FontPelreLin);
-            _paragraphPelreLin.Alignment = Element.ALIGN_CENTER;
-            document.Add(_paragraphPelreLin);
+            Paragraph _paragraphTitle = new Paragraph("Lijst van Licenties", FontTitle);
+            _paragraphTitle.Alignment = Element.ALIGN_CENTER;
+            document.Add(_paragraphTitle);
         }
 
         private void CreateBody(Document document, PdfWriter writer)
@@ -95,39 +95,39 @@ namespace Stock
             int[] tableWidth = new int[] { 80, 70, 50 };
             _tableBody.SetWidths(tableWidth);
 
-            _tableBody.DefaultCell.Border = 0 | 1 | 2;
+            _tableBody.DefaultCell.Border = Rectangle.TOP_BORDER | Rectangle.BOTTOM_BORDER;
 
             PdfPCell _cell = new PdfPCell(new Phrase("Naam"));
-            _cell.Border = 1 | 4 | 2;
+            _cell.Border = Rectangle.TOP_BORDER | Rectangle.LEFT_BORDER | Rectangle.BOTTOM_BORDER;
 
             _tableBody.AddCell(_cell);
 
             _cell = new PdfPCell(new Phrase("Serie code"));
             _cell.HorizontalAlignment = Element.ALIGN_RIGHT;
-            _cell.Border = 0 | 1 | 2;
+            _cell.Border = Rectangle.TOP_BORDER | Rectangle.BOTTOM_BORDER;
 
             _tableBody.AddCell(_cell);
 
             _cell = new PdfPCell(new Phrase("Username"));
             _cell.HorizontalAlignment = Element.ALIGN_RIGHT;
-            _cell.Border = 1 | 8 | 2;
+            _cell.Border = Rectangle.TOP_BORDER | Rectangle.RIGHT_BORDER | Rectangle.BOTTOM_BORDER;
 
             _tableBody.AddCell(_cell);
 
             foreach (Licentie f in _licenties)
             {
                 _cell = new PdfPCell(new Phrase(f.Name, FontContent));
-                _cell.Border = 1 | 4 | 2;
+                _cell.Border = Rectangle.TOP_BORDER | Rectangle.LEFT_BORDER | Rectangle.BOTTOM_BORDER;
                 _tableBody.AddCell(_cell);
 
                 _cell = new PdfPCell(new Phrase(f.SerialCode.ToString(), FontContent));
                 _cell.HorizontalAlignment = Element.ALIGN_RIGHT;
-                _cell.Border = 0 | 1 | 2;
+                _cell.Border = Rectangle.TOP_BORDER | Rectangle.BOTTOM_BORDER;
                 _tableBody.AddCell(_cell);
 
                 _cell = new PdfPCell(new Phrase(f.Username, FontContent));
                 _cell.HorizontalAlignment = Element.ALIGN_RIGHT;
-                _cell.Border = 1 | 8 | 2;
+                _cell.Border = Rectangle.TOP_BORDER | Rectangle.RIGHT_BORDER | Rectangle.BOTTOM_BORDER;
                 _tableBody.AddCell(_cell);
             }
 

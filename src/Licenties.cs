@@ -29,8 +29,8 @@ namespace Stock
         static int _fileCountLowStock = 0;
         static int _fileCountLocation = 0;
 
-        //for componenten
-        static int _nextComponent = 1;
+        //for licenties
+        static int _nextLicense = 1;
 
         protected Licenties()
         {
@@ -201,9 +201,9 @@ namespace Stock
         {
             _licenties.Add(licentie);
             IsDirty = true;
-            // _nextComponent is increased even when the added licence has a lower number than the
+            // _nextLicense is increased even when the added licence has a lower number than the
             // one expected next.
-            _nextComponent++;
+            _nextLicense++;
         }
 
         public void Remove(Licentie licentie)
@@ -253,7 +253,7 @@ namespace Stock
                             _licenties.Add(new Licentie(Convert.ToInt16(sLine[0]), sLine[1], sLine[2], sLine[3], sLine[4]));
                             // The next number follows the last line read, so numbers out of order in
                             // the file can give a duplicate.
-                            _nextComponent = Convert.ToInt16(sLine[0]) + 1;
+                            _nextLicense = Convert.ToInt16(sLine[0]) + 1;
                             Program.Log("Loaded Licentie nr: " + sLine[0]);
                         }
                         catch (Exception ex)
@@ -360,7 +360,7 @@ namespace Stock
         /// </summary>
         public int NextLicense
         {
-            get { return _nextComponent; }
+            get { return _nextLicense; }
         }
 
         public List<Licentie> GetList()

@@ -36,10 +36,7 @@ namespace Stock
 			Reinitialize();
 		}
 
-		/// <summary>
-		/// The product shown in this row; its callers name it Component.
-		/// </summary>
-		public Product Component
+		public Product Product
 		{
 			get { return _product; }
 			set

@@ -167,7 +167,7 @@ namespace Stock
             this.btnNummer.TabIndex = 3;
             this.btnNummer.Text = "Zoek op nummer";
             this.btnNummer.UseVisualStyleBackColor = true;
-            this.btnNummer.Click += new System.EventHandler(this.button3_Click);
+            this.btnNummer.Click += new System.EventHandler(this.btnNummer_Click);
             // 
             // txtZoek
             // 

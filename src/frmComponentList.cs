@@ -282,7 +282,7 @@ namespace Stock
             }
         }
 
-        private void button3_Click(object sender, EventArgs e)
+        private void btnNummer_Click(object sender, EventArgs e)
         {
             ZoekenOpNummer();
         }

@@ -32,10 +32,10 @@ namespace Stock
             this.txtUsername = new System.Windows.Forms.TextBox();
             this.txtSerie = new System.Windows.Forms.TextBox();
             this.txtName = new System.Windows.Forms.TextBox();
-            this.lblStock = new System.Windows.Forms.Label();
-            this.lblPrijs = new System.Windows.Forms.Label();
-            this.lblNaam = new System.Windows.Forms.Label();
-            this.lblNummer = new System.Windows.Forms.Label();
+            this.lblLicensePath = new System.Windows.Forms.Label();
+            this.lblUsername = new System.Windows.Forms.Label();
+            this.lblSerie = new System.Windows.Forms.Label();
+            this.lblName = new System.Windows.Forms.Label();
             this.btnCancel = new System.Windows.Forms.Button();
             this.btnLicense = new System.Windows.Forms.Button();
             this.btnDiscontinue = new System.Windows.Forms.Button();
@@ -72,43 +72,43 @@ namespace Stock
             this.txtName.Size = new System.Drawing.Size(249, 20);
             this.txtName.TabIndex = 12;
             // 
-            // lblStock
+            // lblLicensePath
             // 
-            this.lblStock.AutoSize = true;
-            this.lblStock.Location = new System.Drawing.Point(16, 93);
-            this.lblStock.Name = "lblStock";
-            this.lblStock.Size = new System.Drawing.Size(72, 13);
-            this.lblStock.TabIndex = 18;
-            this.lblStock.Text = "Licentie Path:";
+            this.lblLicensePath.AutoSize = true;
+            this.lblLicensePath.Location = new System.Drawing.Point(16, 93);
+            this.lblLicensePath.Name = "lblLicensePath";
+            this.lblLicensePath.Size = new System.Drawing.Size(72, 13);
+            this.lblLicensePath.TabIndex = 18;
+            this.lblLicensePath.Text = "Licentie Path:";
             // 
-            // lblPrijs
+            // lblUsername
             // 
-            this.lblPrijs.AutoSize = true;
-            this.lblPrijs.Location = new System.Drawing.Point(30, 67);
-            this.lblPrijs.Name = "lblPrijs";
-            this.lblPrijs.Size = new System.Drawing.Size(58, 13);
-            this.lblPrijs.TabIndex = 17;
-            this.lblPrijs.Text = "Username:";
-            this.lblPrijs.Click += new System.EventHandler(this.lblPrijs_Click);
+            this.lblUsername.AutoSize = true;
+            this.lblUsername.Location = new System.Drawing.Point(30, 67);
+            this.lblUsername.Name = "lblUsername";
+            this.lblUsername.Size = new System.Drawing.Size(58, 13);
+            this.lblUsername.TabIndex = 17;
+            this.lblUsername.Text = "Username:";
+            this.lblUsername.Click += new System.EventHandler(this.lblUsername_Click);
             // 
-            // lblNaam
+            // lblSerie
             // 
-            this.lblNaam.AutoSize = true;
-            this.lblNaam.Location = new System.Drawing.Point(12, 41);
-            this.lblNaam.Name = "lblNaam";
-            this.lblNaam.Size = new System.Drawing.Size(76, 13);
-            this.lblNaam.TabIndex = 15;
-            this.lblNaam.Text = "Serie Nummer:";
-            this.lblNaam.Click += new System.EventHandler(this.lblNaam_Click);
+            this.lblSerie.AutoSize = true;
+            this.lblSerie.Location = new System.Drawing.Point(12, 41);
+            this.lblSerie.Name = "lblSerie";
+            this.lblSerie.Size = new System.Drawing.Size(76, 13);
+            this.lblSerie.TabIndex = 15;
+            this.lblSerie.Text = "Serie Nummer:";
+            this.lblSerie.Click += new System.EventHandler(this.lblSerie_Click);
             // 
-            // lblNummer
+            // lblName
             // 
-            this.lblNummer.AutoSize = true;
-            this.lblNummer.Location = new System.Drawing.Point(50, 15);
-            this.lblNummer.Name = "lblNummer";
-            this.lblNummer.Size = new System.Drawing.Size(38, 13);
-            this.lblNummer.TabIndex = 19;
-            this.lblNummer.Text = "Naam:";
+            this.lblName.AutoSize = true;
+            this.lblName.Location = new System.Drawing.Point(50, 15);
+            this.lblName.Name = "lblName";
+            this.lblName.Size = new System.Drawing.Size(38, 13);
+            this.lblName.TabIndex = 19;
+            this.lblName.Text = "Naam:";
             // 
             // btnCancel
             // 
@@ -187,10 +187,10 @@ namespace Stock
             this.Controls.Add(this.txtUsername);
             this.Controls.Add(this.txtSerie);
             this.Controls.Add(this.txtName);
-            this.Controls.Add(this.lblStock);
-            this.Controls.Add(this.lblPrijs);
-            this.Controls.Add(this.lblNaam);
-            this.Controls.Add(this.lblNummer);
+            this.Controls.Add(this.lblLicensePath);
+            this.Controls.Add(this.lblUsername);
+            this.Controls.Add(this.lblSerie);
+            this.Controls.Add(this.lblName);
             this.Name = "frmLicentie";
             this.Text = "frmLicentie";
             this.ResumeLayout(false);
@@ -204,10 +204,10 @@ namespace Stock
         private System.Windows.Forms.TextBox txtUsername;
         private System.Windows.Forms.TextBox txtSerie;
         private System.Windows.Forms.TextBox txtName;
-        private System.Windows.Forms.Label lblStock;
-        private System.Windows.Forms.Label lblPrijs;
-        private System.Windows.Forms.Label lblNaam;
-        private System.Windows.Forms.Label lblNummer;
+        private System.Windows.Forms.Label lblLicensePath;
+        private System.Windows.Forms.Label lblUsername;
+        private System.Windows.Forms.Label lblSerie;
+        private System.Windows.Forms.Label lblName;
         private System.Windows.Forms.Button btnCancel;
         private System.Windows.Forms.Button btnLicense;
         private System.Windows.Forms.Button btnDiscontinue;

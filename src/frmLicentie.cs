@@ -120,7 +120,7 @@ namespace Stock
         /// <summary>
         /// Clicking the serial number label puts the serial in upper case, the same as btnUpper.
         /// </summary>
-        private void lblNaam_Click(object sender, EventArgs e)
+        private void lblSerie_Click(object sender, EventArgs e)
         {
             txtSerie.Text = txtSerie.Text.ToUpper();
         }
@@ -128,7 +128,7 @@ namespace Stock
         /// <summary>
         /// Clicking the username label puts the username in upper case.
         /// </summary>
-        private void lblPrijs_Click(object sender, EventArgs e)
+        private void lblUsername_Click(object sender, EventArgs e)
         {
             txtUsername.Text = txtUsername.Text.ToUpper();
         }

@@ -135,8 +135,8 @@ namespace Stock
             this.MainMenuStrip = this.menuStrip1;
             this.Name = "frmProductList";
             this.Text = "Product Lijst";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmComponentList_FormClosing);
-            this.Load += new System.EventHandler(this.frmComponentList_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmProductList_FormClosing);
+            this.Load += new System.EventHandler(this.frmProductList_Load);
             this.menuStrip1.ResumeLayout(false);
             this.menuStrip1.PerformLayout();
             this.ResumeLayout(false);

@@ -105,17 +105,17 @@ namespace Stock
             for (; start < end; start++)
             {
                 _controlList[i].Visible = true;
-                _controlList[i++].Component = Products.Instance().GetList()[start];
+                _controlList[i++].Product = Products.Instance().GetList()[start];
             }
         }
 
-        private void frmComponentList_Load(object sender, EventArgs e)
+        private void frmProductList_Load(object sender, EventArgs e)
         {
             _page = 1;
             Reload();
         }
 
-        private void frmComponentList_FormClosing(object sender, FormClosingEventArgs e)
+        private void frmProductList_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Saves on closing only when something changed.
             if (Products.Instance().IsDirty) Products.Instance().Save();

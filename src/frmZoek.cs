@@ -184,7 +184,7 @@ namespace Stock
 				foreach (Product p in _gevondenProducten)
 				{
 					pc = new ProductCtrl();
-					pc.Component =p;
+					pc.Product =p;
 					pc.BorderStyle = BorderStyle.FixedSingle;
 					pc.Location = new Point(5, _height);
 					_height += pc.Height + 5;

@@ -59,7 +59,7 @@ namespace Stock.Tests
 
             Product product = Products.Instance().GetList().Single();
             Assert.Equal(5f, product.Aprijs);
-            Assert.Equal(new[] { "VERSTERKER" }, list.Controls.OfType<ProductCtrl>().Where(c => c.Visible).Select(c => c.Component.Naam));
+            Assert.Equal(new[] { "VERSTERKER" }, list.Controls.OfType<ProductCtrl>().Where(c => c.Visible).Select(c => c.Product.Naam));
 
             list.Close();
             Products.Instance().Reload();
@@ -98,7 +98,7 @@ namespace Stock.Tests
             Assert.True(Ui.Get<LinkLabel>(list, "llblVolgende").Enabled);
 
             Ui.Raise(Ui.Get<LinkLabel>(list, "llblVolgende"), "OnClick", EventArgs.Empty);
-            Assert.Equal(new[] { "PRODUCT 11" }, list.Controls.OfType<ProductCtrl>().Where(c => c.Visible).Select(c => c.Component.Naam));
+            Assert.Equal(new[] { "PRODUCT 11" }, list.Controls.OfType<ProductCtrl>().Where(c => c.Visible).Select(c => c.Product.Naam));
             list.Close();
         }
 

@@ -13,14 +13,14 @@ namespace Stock
         private string _login;
         private string _password;
 
-        public Supplier(int suplierNumber, string name, string location, string website, string login, string password)
+        public Supplier(int supplierNumber, string name, string location, string website, string login, string password)
         {
             _name = name;
             _location = location;
             _website = website;
             _login = login;
             _password = password;
-            _number = suplierNumber;
+            _number = supplierNumber;
         }
 
         /// <summary>

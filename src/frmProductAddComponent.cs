@@ -13,7 +13,7 @@ namespace Stock
 	{
 		private Component _component;
 		private Product _product;
-		private List<Samenstelling> _hulp;
+		private List<Samenstelling> _samenstelling;
 		private System.Windows.Forms.Label lblZoek;
 		private System.Windows.Forms.TextBox txtZoek;
 		private System.Windows.Forms.Button btnZoek;
@@ -38,7 +38,7 @@ namespace Stock
 			//
 			InitializeComponent();
 			_product = product;
-			_hulp = product.SamenstellingList;
+			_samenstelling = product.SamenstellingList;
 			Reload();
 		}
 		private void Reload()
@@ -48,7 +48,7 @@ namespace Stock
             // Row i shows entry i of the list, so quantities typed in the rows are taken over
             // before the rows are rebuilt.
             for (int i = 0; i < _componentcontrols.Count; i++)
-                _hulp[i] = new Samenstelling { component = _hulp[i].component, aantal = _componentcontrols[i].Aantal };
+                _samenstelling[i] = new Samenstelling { component = _samenstelling[i].component, aantal = _componentcontrols[i].Aantal };
 			foreach(ComponentProductCtrl c in _componentcontrols)
 			{
 				this.Controls.Remove(c);					
@@ -57,13 +57,13 @@ namespace Stock
 			_componentcontrols = new List<ComponentProductCtrl>();
             _height = 100;
             // Iterates a copy, so entries can be removed from the live list inside the loop.
-            foreach (Samenstelling s in new List<Samenstelling>(_hulp))
+            foreach (Samenstelling s in new List<Samenstelling>(_samenstelling))
             {
 				// Entries with a quantity of zero or less are dropped from the list, not only
 				// hidden.
 				if(s.aantal <=0)
 				{
-                    _hulp.Remove(s);
+                    _samenstelling.Remove(s);
 				}
 				else
 				{
@@ -105,7 +105,7 @@ namespace Stock
                         // An empty quantity box gives 0, so Reload removes the new entry again
                         // straight away.
                         samenstelling.aantal = Aantal;
-                        _hulp.Add(samenstelling);
+                        _samenstelling.Add(samenstelling);
                         Reload();
                         return;
 					}
@@ -132,7 +132,7 @@ namespace Stock
 		/// </summary>
 		private void frmProductAddComponent_FormClosing(object sender, FormClosingEventArgs e)
 		{
-			_hulp = new List<Samenstelling>();
+			_samenstelling = new List<Samenstelling>();
 			foreach(ComponentProductCtrl c in _componentcontrols)
 			{
                 if (c.Aantal > 0)
@@ -140,7 +140,7 @@ namespace Stock
                     Samenstelling s = new Samenstelling();
                     s.aantal =c.Aantal;
                     s.component = c.Component;
-                    _hulp.Add(s);
+                    _samenstelling.Add(s);
                 }
 			}
 			DialogResult = DialogResult.OK;
@@ -148,7 +148,7 @@ namespace Stock
 
 		public List<Samenstelling> SamenstellingsLijst
 		{
-			get {return _hulp;}
+			get {return _samenstelling;}
 		}
 
 		public Component Component

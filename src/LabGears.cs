@@ -158,7 +158,7 @@ namespace Stock
                 try
                 {
                     string line;
-                    string[] sLine = new string[6];
+                    string[] sLine;
 
                     // Each line needs at least nine ';'-separated fields, with fields 0 and 3
                     // parsing as Int32. A short or bad line throws; it is logged and skipped, and
@@ -166,7 +166,6 @@ namespace Stock
                     while (!reader.EndOfStream)
                     {
                         line = reader.ReadLine();
-                        sLine = new string[9];
                         sLine = line.Split(';');
                         try
                         {
@@ -387,7 +386,7 @@ namespace Stock
             FileStream _stream = null;
             try
             {
-                //Creates the report and fize and size and margins
+                //Creates the report with its page size and margins
                 Document _document = new Document(PageSize.A4, 60f, 60f, 75f, 75f);
 
                 // FileMode.Create replaces any existing report of the same name without asking.

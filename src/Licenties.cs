@@ -120,7 +120,7 @@ namespace Stock
                 _cell.Border = Rectangle.TOP_BORDER | Rectangle.LEFT_BORDER | Rectangle.BOTTOM_BORDER;
                 _tableBody.AddCell(_cell);
 
-                _cell = new PdfPCell(new Phrase(f.SerialCode.ToString(), FontContent));
+                _cell = new PdfPCell(new Phrase(f.SerialCode, FontContent));
                 _cell.HorizontalAlignment = Element.ALIGN_RIGHT;
                 _cell.Border = Rectangle.TOP_BORDER | Rectangle.BOTTOM_BORDER;
                 _tableBody.AddCell(_cell);
@@ -146,7 +146,7 @@ namespace Stock
 
             try
             {
-                //Creates the report and fize and size and margins
+                //Creates the report with its page size and margins
                 Document _document = new Document(PageSize.A4, 60f, 60f, 75f, 75f);
 
                 // If files in the folder were deleted so that numbers have gaps, the count can
@@ -242,8 +242,7 @@ namespace Stock
                     {
 
                         string line = reader.ReadLine();
-                        string[] sLine = new string[5];
-                        sLine = line.Split(';');
+                        string[] sLine = line.Split(';');
                         
 
                         // Needs at least five fields, with field 0 parsing as Int16. A bad line

@@ -69,7 +69,7 @@ namespace Stock
                 string[] fn = Directory.GetFiles(_path);
                 // With names in yyyy-MM-dd form, sorting by name also sorts by date, so only the
                 // newest 10 files remain.
-                int cnt = (int)fn.Count();
+                int cnt = fn.Count();
                 if (cnt > MAXLOGFILES)
                 {
                     // Sort the files list so that the oldest files are at the start.

@@ -49,15 +49,14 @@ namespace Stock
         public string SaveLine()
         {
 
-            string line1 = null;
             string line2 = "";
             // The first line holds the product fields. It is followed by one line per component
             // with the quantity and component number, and ends with a blank line because of the
             // trailing "\n".
-            line1 = Naam + ";" + Nummer + ";" + Aantal +";" + Aprijs + ";" + Prijs + ";" + Beschrijving;
+            string line1 = Naam + ";" + Nummer + ";" + Aantal +";" + Aprijs + ";" + Prijs + ";" + Beschrijving;
             foreach (Samenstelling i in _samenstelling)
                 line2 = line2 + i.aantal + ";" + i.component.Nummer + "\n";
-            return (line1) + "\n" + (line2);
+            return line1 + "\n" + line2;
         }
 
         public void CalculatePrice()

@@ -302,8 +302,7 @@ namespace Stock
                     while (!reader.EndOfStream)
                     {
                         line = reader.ReadLine();
-                        string[] parts = new string[5];
-                        parts = line.Split(';');
+                        string[] parts = line.Split(';');
                         // A product that does not parse throws; it is logged and skipped, and
                         // the later products are still read.
                         try

@@ -136,7 +136,7 @@ namespace Stock
             table.SpacingBefore = 20f;
             table.SpacingAfter = 20f;
 
-            int[] cellBreedte = { 25, 60, 20, 20, 35, 40 }; // set scolomwidths
+            int[] cellBreedte = { 25, 60, 20, 20, 35, 40 }; // set column widths
             table.SetWidths(cellBreedte);
 
             table.DefaultCell.Border = iTextSharp.text.Rectangle.TOP_BORDER | iTextSharp.text.Rectangle.BOTTOM_BORDER;
@@ -231,7 +231,7 @@ namespace Stock
             table.SpacingBefore = 20f;
             table.SpacingAfter = 20f;
 
-            int[] cellBreedte = { 25, 60, 20, 30 }; // set scolomwidths
+            int[] cellBreedte = { 25, 60, 20, 30 }; // set column widths
             table.SetWidths(cellBreedte);
 
             table.DefaultCell.Border = iTextSharp.text.Rectangle.TOP_BORDER | iTextSharp.text.Rectangle.BOTTOM_BORDER;
@@ -459,11 +459,10 @@ namespace Stock
                
                 while(!sr.EndOfStream){
                     string strReaded = sr.ReadLine();
-                    string[] words = new string[6];
+                    string[] words = strReaded.Split(';');
                     // The field count picks the format. 12 fields include a datasheet, 11 a final
                     // text field, and 10 leave it empty. Any other count uses a fixed false and
                     // empty text, and fewer than 9 fields throws at words[8].
-                    words = strReaded.Split(';');
                     // A line that does not parse throws; it is logged and skipped, and the
                     // later lines are still read.
                     try

@@ -109,11 +109,10 @@ namespace Stock
                 try
                 {
                     string line;
-                    string[] parts = new string[6];
+                    string[] parts;
                     while (!reader.EndOfStream)
                     {
                         line = reader.ReadLine();
-                        parts = new string[6];
                         parts = line.Split(';');
                         // A short or bad line throws; it is logged and skipped, and the later
                         // lines are still read.

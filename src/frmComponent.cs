@@ -240,8 +240,6 @@ namespace Stock
 
         {
 
-            int value;
-
 
 
             try
@@ -618,8 +616,6 @@ namespace Stock
 
 
                 string tmpValue = txtPrijs.Text;
-
-                int tmpIndx = tmpValue.IndexOf('.');
 
 
 

@@ -379,7 +379,7 @@ namespace Stock
 
             // The upper bound lies past one page, but the tel == 10 check ends the loop after ten
             // rows. Running out of results returns early and skips the page label update.
-            for (int i = (int)((page - 1) * 10); i < 10 + (page * 10); i++)
+            for (int i = (page - 1) * 10; i < 10 + (page * 10); i++)
             {
                 if (i > _gevondenComponenten.Count - 1) return;
                     cc = new ComponentCtrl();

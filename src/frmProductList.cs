@@ -54,7 +54,7 @@ namespace Stock
             if (max != 0)
             {
                 // Example: 23 products gives ceiling(2.3) = 3 pages.
-                _maxpage = (uint)Math.Ceiling((double)max / (double)10);
+                _maxpage = (uint)Math.Ceiling((double)max / 10);
                 SetPage();
             }
             lblPagina.Text = _page.ToString() + "/" + _maxpage.ToString();
